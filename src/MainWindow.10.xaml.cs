@@ -1,4 +1,3 @@
-using Gauge;
 using Gma.System.MouseKeyHook;
 using System;
 using System.Windows;

@@ -11,7 +11,6 @@ using System.Runtime.Serialization.Json;
 using System.Windows.Threading;
 using System.IO.Ports;
 using System.Windows.Controls.Primitives;
-using WindowsInput.Native;
 using WindowsInput;
 using System.Threading;
 
@@ -362,7 +361,7 @@ namespace Elephant
 			// Convert.ToByte with base 16 accepts the "0x" prefix, so "0x7B" parses to 123. Every
 			// code here fits in one byte. _10ya must already hold a value before the first
 			// selection that matches nothing, or this parse fails.
-			MainWindow.VK_K5 = Convert.ToByte(this._10ya, 16);
+			VK_K5 = Convert.ToByte(this._10ya, 16);
 		}
 
 		/*----------- КОНТРОЛЛЕР № 11 (выпадающий список) - КОНТРОЛЛЕР МОДИФИКАТОРОВ НАЖАТИЯ КЛАВИШ (Шифт, Альт и т.п.) -----------*/
@@ -715,7 +714,7 @@ namespace Elephant
 			}
 			// Parses the hex text into the byte stored in VK_K6. If no branch matched, this uses
 			// whatever value _12ya held before.
-			MainWindow.VK_K6 = Convert.ToByte(this._12ya, 16);
+			VK_K6 = Convert.ToByte(this._12ya, 16);
 		}
 		/*----------- КОНТРОЛЛЕР ON1 - ЧЕКБОКС (галка) удаление порта -----------*/
 		private void on1_Checked(object sender, RoutedEventArgs e)

@@ -3,7 +3,6 @@ using System.Windows.Input;
 using System.Windows.Controls;
 using System.Windows.Forms;
 using WindowsInput;
-using WindowsInput.Native;
 using Application = System.Windows.Application;
 using Button = System.Windows.Controls.Button;
 

@@ -1,4 +1,3 @@
-using WindowsInput.Native;
 using WindowsInput;
 using Gma.System.MouseKeyHook;
 using CircularGauge;
@@ -324,7 +323,7 @@ namespace Elephant
                         {
                      if(startinmidi.IsChecked==false & panelviewbox.Visibility == Visibility.Hidden)
                         {
-                            funcion = "src";
+                            funcion = "scr";
                             if (returnhotkey.IsChecked==false)
                             {
                                 OnButtonClicked(null, null);
@@ -537,7 +536,7 @@ namespace Elephant
                                         if (blockswicthes == 1)
                                         {
                                             blockswicthes=0;
-                                        if (sb1y == "5" && ajustador.Visibility == Visibility.Hidden)
+                                        if (sb5y == "1" && ajustador.Visibility == Visibility.Hidden)
                                         {
                                             _radialController.RotationResolutionInDegrees = Convert.ToDouble(zb5.Text);
                                         }
@@ -574,7 +573,7 @@ namespace Elephant
                                         if (blockswicthes == 1)
                                         {
                                             blockswicthes=0;
-                                        if (sb1y == "6" && ajustador.Visibility == Visibility.Hidden)
+                                        if (sb6y == "1" && ajustador.Visibility == Visibility.Hidden)
                                         {
                                             _radialController.RotationResolutionInDegrees = Convert.ToDouble(zb6.Text);
                                         }
@@ -690,7 +689,7 @@ namespace Elephant
                                         if (blockswicthes == 1)
                                         {
                                             blockswicthes=0;
-                                        if (sb1y == "9" && ajustador.Visibility == Visibility.Hidden)
+                                        if (sb9y == "1" && ajustador.Visibility == Visibility.Hidden)
                                         {
                                             _radialController.RotationResolutionInDegrees = Convert.ToDouble(zb9.Text);
                                         }

@@ -13,7 +13,6 @@ using System.Runtime;
 using System.Threading.Tasks;
 using System.Windows.Controls;
 using Gma.System.MouseKeyHook;
-using Future.MultimediaTimer;
 
 namespace Elephant
 {
@@ -1087,7 +1086,7 @@ namespace Elephant
                                     }
                                 }
                                 // puntito receives the cursor position after the button press.
-                                GetCursorPos(ref puntito);
+                                GetCursorPos(out puntito);
                             }
                         }
                     }

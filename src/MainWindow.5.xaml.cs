@@ -10,13 +10,9 @@ using System.Windows.Forms;
 using System.Diagnostics;       
 using System.Linq.Expressions;
 using WindowsInput;
-using WindowsInput.Native;
-using Windows.UI.Input.Radial;
 
-using Microsoft.Expression.Drawing.Core;
 using Windows.Media.Devices;
 using Windows.Media.Render;
-using Windows.UI.UIAutomation;
 using Windows.UI.Core;
 using Rectangle = System.Windows.Shapes.Rectangle;
 using Microsoft.Win32;
@@ -50,7 +46,7 @@ namespace Elephant
             if (e.Button == MouseButtons.Left)
             {
                 estator = 1;
-                GetCursorPos(ref puntito);
+                GetCursorPos(out puntito);
                 positionx = e.X;
                 positiony = e.Y;
 

@@ -1,6 +1,4 @@
-using GaugeControlLibrary;
 using Gma.System.MouseKeyHook;
-using Microsoft.Expression.Drawing;
 using System;
 using System.IO.Ports;
 using System.Runtime.InteropServices.WindowsRuntime;
@@ -70,7 +68,7 @@ namespace Elephant
                 this.toggle = true;
                 // Automatic haptic feedback is switched off on the RadialController before its
                 // rotation resolution is set.
-                this._radialController.put_UseAutomaticHapticFeedback(false);
+                this._radialController.UseAutomaticHapticFeedback = false;
                 // The sensitivity must be exactly one of the whole numbers 0 to 6, because the
                 // values are compared as doubles. A value such as 2.5, or one outside that range,
                 // matches no branch. The dial then keeps its previous resolution and pixelmove.
@@ -78,22 +76,22 @@ namespace Elephant
                 {
                     // Lower sensitivity means more degrees of rotation per reported step. At level
                     // 0 one step needs 6 degrees, about 60 steps per full turn.
-                    this._radialController.put_RotationResolutionInDegrees(6.0);
+                    this._radialController.RotationResolutionInDegrees = 6.0;
                     this.pixelmove = 1;
                 }
                 if (this.sens.CurrentValue == 1.0)
                 {
-                    this._radialController.put_RotationResolutionInDegrees(4.0);
+                    this._radialController.RotationResolutionInDegrees = 4.0;
                     this.pixelmove = 1;
                 }
                 if (this.sens.CurrentValue == 2.0)
                 {
-                    this._radialController.put_RotationResolutionInDegrees(2.2);
+                    this._radialController.RotationResolutionInDegrees = 2.2;
                     this.pixelmove = 1;
                 }
                 if (this.sens.CurrentValue == 3.0)
                 {
-                    this._radialController.put_RotationResolutionInDegrees(1.1);
+                    this._radialController.RotationResolutionInDegrees = 1.1;
                     this.pixelmove = 1;
                 }
                 // From level 4 up, the finer resolution is paired with a larger pixelmove. Level 4
@@ -102,19 +100,19 @@ namespace Elephant
                 // turn.
                 if (this.sens.CurrentValue == 4.0)
                 {
-                    this._radialController.put_RotationResolutionInDegrees(0.7);
+                    this._radialController.RotationResolutionInDegrees = 0.7;
                     this.pixelmove = 2;
                 }
                 if (this.sens.CurrentValue == 5.0)
                 {
-                    this._radialController.put_RotationResolutionInDegrees(0.6);
+                    this._radialController.RotationResolutionInDegrees = 0.6;
                     this.pixelmove = 3;
                 }
                 if (this.sens.CurrentValue == 6.0)
                 {
                     // At 0.5 degrees a full turn gives 720 steps, each moving by 6, so 4320 in
                     // total. Level 0 gives 60 steps of 1.
-                    this._radialController.put_RotationResolutionInDegrees(0.5);
+                    this._radialController.RotationResolutionInDegrees = 0.5;
                     this.pixelmove = 6;
                 }
             }
@@ -154,40 +152,40 @@ namespace Elephant
                 this.ajustador.Visibility = Visibility.Hidden;
                 base.Visibility = Visibility.Hidden;
                 this.toggle = true;
-                this._radialController.put_UseAutomaticHapticFeedback(false);
+                this._radialController.UseAutomaticHapticFeedback = false;
                 if (this.sens.CurrentValue == 0.0)
                 {
-                    this._radialController.put_RotationResolutionInDegrees(6.0);
+                    this._radialController.RotationResolutionInDegrees = 6.0;
                     this.pixelmove = 1;
                 }
                 if (this.sens.CurrentValue == 1.0)
                 {
-                    this._radialController.put_RotationResolutionInDegrees(4.0);
+                    this._radialController.RotationResolutionInDegrees = 4.0;
                     this.pixelmove = 1;
                 }
                 if (this.sens.CurrentValue == 2.0)
                 {
-                    this._radialController.put_RotationResolutionInDegrees(2.2);
+                    this._radialController.RotationResolutionInDegrees = 2.2;
                     this.pixelmove = 1;
                 }
                 if (this.sens.CurrentValue == 3.0)
                 {
-                    this._radialController.put_RotationResolutionInDegrees(1.1);
+                    this._radialController.RotationResolutionInDegrees = 1.1;
                     this.pixelmove = 1;
                 }
                 if (this.sens.CurrentValue == 4.0)
                 {
-                    this._radialController.put_RotationResolutionInDegrees(0.7);
+                    this._radialController.RotationResolutionInDegrees = 0.7;
                     this.pixelmove = 2;
                 }
                 if (this.sens.CurrentValue == 5.0)
                 {
-                    this._radialController.put_RotationResolutionInDegrees(0.6);
+                    this._radialController.RotationResolutionInDegrees = 0.6;
                     this.pixelmove = 3;
                 }
                 if (this.sens.CurrentValue == 6.0)
                 {
-                    this._radialController.put_RotationResolutionInDegrees(0.5);
+                    this._radialController.RotationResolutionInDegrees = 0.5;
                     this.pixelmove = 6;
                 }
             }
@@ -225,40 +223,40 @@ namespace Elephant
                 this.ajustador.Visibility = Visibility.Hidden;
                 base.Visibility = Visibility.Hidden;
                 this.toggle = true;
-                this._radialController.put_UseAutomaticHapticFeedback(false);
+                this._radialController.UseAutomaticHapticFeedback = false;
                 if (this.sens.CurrentValue == 0.0)
                 {
-                    this._radialController.put_RotationResolutionInDegrees(6.0);
+                    this._radialController.RotationResolutionInDegrees = 6.0;
                     this.pixelmove = 1;
                 }
                 if (this.sens.CurrentValue == 1.0)
                 {
-                    this._radialController.put_RotationResolutionInDegrees(4.0);
+                    this._radialController.RotationResolutionInDegrees = 4.0;
                     this.pixelmove = 1;
                 }
                 if (this.sens.CurrentValue == 2.0)
                 {
-                    this._radialController.put_RotationResolutionInDegrees(2.2);
+                    this._radialController.RotationResolutionInDegrees = 2.2;
                     this.pixelmove = 1;
                 }
                 if (this.sens.CurrentValue == 3.0)
                 {
-                    this._radialController.put_RotationResolutionInDegrees(1.1);
+                    this._radialController.RotationResolutionInDegrees = 1.1;
                     this.pixelmove = 1;
                 }
                 if (this.sens.CurrentValue == 4.0)
                 {
-                    this._radialController.put_RotationResolutionInDegrees(0.7);
+                    this._radialController.RotationResolutionInDegrees = 0.7;
                     this.pixelmove = 2;
                 }
                 if (this.sens.CurrentValue == 5.0)
                 {
-                    this._radialController.put_RotationResolutionInDegrees(0.6);
+                    this._radialController.RotationResolutionInDegrees = 0.6;
                     this.pixelmove = 3;
                 }
                 if (this.sens.CurrentValue == 6.0)
                 {
-                    this._radialController.put_RotationResolutionInDegrees(0.5);
+                    this._radialController.RotationResolutionInDegrees = 0.5;
                     this.pixelmove = 6;
                 }
             }
@@ -296,40 +294,40 @@ namespace Elephant
                 this.ajustador.Visibility = Visibility.Hidden;
                 base.Visibility = Visibility.Hidden;
                 this.toggle = true;
-                this._radialController.put_UseAutomaticHapticFeedback(false);
+                this._radialController.UseAutomaticHapticFeedback = false;
                 if (this.sens.CurrentValue == 0.0)
                 {
-                    this._radialController.put_RotationResolutionInDegrees(6.0);
+                    this._radialController.RotationResolutionInDegrees = 6.0;
                     this.pixelmove = 1;
                 }
                 if (this.sens.CurrentValue == 1.0)
                 {
-                    this._radialController.put_RotationResolutionInDegrees(4.0);
+                    this._radialController.RotationResolutionInDegrees = 4.0;
                     this.pixelmove = 1;
                 }
                 if (this.sens.CurrentValue == 2.0)
                 {
-                    this._radialController.put_RotationResolutionInDegrees(2.2);
+                    this._radialController.RotationResolutionInDegrees = 2.2;
                     this.pixelmove = 1;
                 }
                 if (this.sens.CurrentValue == 3.0)
                 {
-                    this._radialController.put_RotationResolutionInDegrees(1.1);
+                    this._radialController.RotationResolutionInDegrees = 1.1;
                     this.pixelmove = 1;
                 }
                 if (this.sens.CurrentValue == 4.0)
                 {
-                    this._radialController.put_RotationResolutionInDegrees(0.7);
+                    this._radialController.RotationResolutionInDegrees = 0.7;
                     this.pixelmove = 2;
                 }
                 if (this.sens.CurrentValue == 5.0)
                 {
-                    this._radialController.put_RotationResolutionInDegrees(0.6);
+                    this._radialController.RotationResolutionInDegrees = 0.6;
                     this.pixelmove = 3;
                 }
                 if (this.sens.CurrentValue == 6.0)
                 {
-                    this._radialController.put_RotationResolutionInDegrees(0.5);
+                    this._radialController.RotationResolutionInDegrees = 0.5;
                     this.pixelmove = 6;
                 }
             }

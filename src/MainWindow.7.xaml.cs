@@ -8,7 +8,6 @@ using System.Windows.Interop;
 using System.Windows.Media.Effects;
 using System.Windows.Shapes;
 using WindowsInput;
-using WindowsInput.Native;
 using System.Xml.Serialization;
 using System.Windows.Controls;
 using System.IO;

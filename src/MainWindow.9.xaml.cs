@@ -6,7 +6,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Threading;
 using System.Windows.Shell;
 using System.Windows.Forms;
-using WindowsInput.Native;
 using WindowsInput;
 using System.Windows.Ink;
 using System.Drawing;

@@ -25,7 +25,6 @@ using System.Linq;
 using System.Xml.Serialization;
 using Gma.System.MouseKeyHook;
 using WindowsInput;
-using WindowsInput.Native;
 using System.Windows.Controls.Primitives;
 using System.Reflection.Emit;
 using Path = System.IO.Path;
@@ -34,8 +33,6 @@ using Windows.UI.Input;
 using Elephant.Interfaces;
 using MouseButtons = System.Windows.Forms.MouseButtons;
 using Windows.UI;
-using Microsoft.Expression.Drawing.Core;
-using Point2 = Windows.Foundation.Point;
 
 namespace Elephant
 {
@@ -202,6 +199,264 @@ namespace Elephant
         string globalkeyenvi2 = "0";
         string globalkeyenvi3 = "0";
 
+        String hotVRTy = "Click Here & Press Your Keys";
+        String hotHRZy = "Click Here & Press Your Keys";
+        String hotKNBy = "Click Here & Press Your Keys";
+        String hotCOMy = "Click Here & Press Your Keys";
+        String hotSCRy = "Click Here & Press Your Keys";
+        String hotMIDIy = "Click Here & Press Your Keys";
+        String hotESCAPEy = "Click Here & Press Your Keys";
+        String hotkeyMBT2y = "Click Here & Press Your Keys";
+        String hotkeyMBT3y = "Click Here & Press Your Keys";
+        String hotkeyMBT4y = "Click Here & Press Your Keys";
+        String hotkeyMBT5y = "Click Here & Press Your Keys";
+        String hotkeyMBT6y = "Click Here & Press Your Keys";
+        String hotkeyMBT7y = "Click Here & Press Your Keys";
+        String hotkeyMBT8y = "Click Here & Press Your Keys";
+        String hotkeyMBT9y = "Click Here & Press Your Keys";
+        String hotkeyMBT10y = "Click Here & Press Your Keys";
+        String hotkeyMBT11y = "Click Here & Press Your Keys";
+        String hotkeyMBT12y = "Click Here & Press Your Keys";
+        String mcuPlaySTopy = "Click Here & Press Your Keys";
+        String shuttley = "Click Here & Press Your Keys";
+        String scruby = "Click Here & Press Your Keys";
+        String mcuRECy = "Click Here & Press Your Keys";
+
+        string DirectModex = "0";
+        string DisableEscapey = "0";
+        string HideMousex = "0";
+        string MouseButonsSwitchx = "0";
+        string MIDIModeDefaultx = "0";
+        string HideButtonsNumbersx = "0";
+        string MIDIEncoderModex = "0";
+        string UltraMiddley = "0";
+        string UltraXtra1y = "0";
+        string UltraXtra2y = "0";
+        string Scrubbt1y = "0";
+        string MIDBT1middley = "0";
+        string MIDBT2middley = "0";
+        string MIDBT3middley = "0";
+        string MIDBT4middley = "0";
+        string MIDBT1xtra1y = "0";
+        string MIDBT2xtra1y = "0";
+        string MIDBT3xtra1y = "0";
+        string MIDBT4xtra1y = "0";
+        string MIDBT1xtra2y = "0";
+        string MIDBT2xtra2y = "0";
+        string MIDBT3xtra2y = "0";
+        string MIDBT4xtra2y = "0";
+        string returnhotkeyy = "0";
+        string destroyMy = "0";
+        string Scrub1y = "0";
+        string Scrub2y = "0";
+        string Scrub3y = "0";
+        string ReturnModey = "0";
+        string LockedModey = "0";
+        string InvertDirectiony = "0";
+        string sb1y = "0";
+        string sb2y = "0";
+        string sb3y = "0";
+        string sb4y = "0";
+        string sb5y = "0";
+        string sb6y = "0";
+        string sb7y = "0";
+        string sb8y = "0";
+        string sb9y = "0";
+        string sb10y = "0";
+        string sb11y = "0";
+        string sb12y = "0";
+        string shuttlesensy = "0";
+        string scrubsensy = "0";
+        string InvertPlacey = "0";
+        string trackbally = "0";
+        string on1y = "0";
+        string on2y = "0";
+        string startupy = "0";
+
+        string DefaultSensitivityx = "4";
+        string enc1y = "63";
+        string enc2y = "65";
+
+        string MiddleButonx;
+        string ExtraButton1x;
+        string ExtraButton2x;
+        string ButtonMIDI1Channelx;
+        string ButtonMIDI1CCNumberx;
+        string ButtonMIDI2Channelx;
+        string ButtonMIDI2CCNumberx;
+        string ButtonMIDI3Channelx;
+        string ButtonMIDI3CCNumberx;
+        string ButtonMIDI4Channelx;
+        string ButtonMIDI4CCNumberx;
+        string ButtonMIDI5Channelx;
+        string ButtonMIDI5CCNumberx;
+        string ButtonMIDI6Channelx;
+        string ButtonMIDI6CCNumberx;
+        string ButtonMIDI7Channelx;
+        string ButtonMIDI7CCNumberx;
+        string ButtonMIDI8Channelx;
+        string ButtonMIDI8CCNumberx;
+        string ButtonMIDI9Channelx;
+        string ButtonMIDI9CCNumberx;
+        string ButtonMIDI10Channelx;
+        string ButtonMIDI10CCNumberx;
+        string ButtonMIDI11Channelx;
+        string ButtonMIDI11CCNumberx;
+        string ButtonMIDI12Channelx;
+        string ButtonMIDI12CCNumberx;
+        string custommidy;
+        string custommidxt1y;
+        string custommidxt2y;
+        string zb1y;
+        string zb2y;
+        string zb3y;
+        string zb4y;
+        string zb5y;
+        string zb6y;
+        string zb7y;
+        string zb8y;
+        string zb9y;
+        string zb10y;
+        string zb11y;
+        string zb12y;
+        string shuttletexty;
+        string scrubtexty;
+
+        string _1y = "None";
+        string _2y;
+        string _2ya;
+        string _3y = "None";
+        string _4y;
+        string _4ya;
+        string _5y = "None";
+        string _6y;
+        string _6ya;
+        string _7y = "None";
+        string _8y;
+        string _8ya;
+        string _9y = "None";
+        string _10y;
+        string _10ya;
+        string _11y = "None";
+        string _12y;
+        string _12ya;
+
+        string funcion;
+        string funcionmiddle;
+        string funcionxtra1;
+        string funcionxtra2;
+        string aplication;
+        string carga;
+        string safe;
+
+        bool clickea = true;
+        bool activarueda = true;
+        int arranca = 0;
+        int suma = 3;
+        int pixelmove = 1;
+        int aprendehotkey = 0;
+        int sumas = 0;
+        int awaitable = 0;
+        int MIDIval = 0;
+        int valorboton1 = 0;
+        int valorboton2 = 0;
+        int valorboton3 = 0;
+        int valorboton4 = 0;
+        int valorboton5 = 0;
+        int valorboton6 = 0;
+        int savilin = 0;
+        int res = 0;
+        int portIndex = 0;
+        int estarotando = 0;
+        int scrubetex = 0;
+        int estadodelscrub = 0;
+        int estator = 0;
+        int holacomesta = 0;
+        int mandaplay1 = 0;
+        int mandaplay2 = 0;
+        int mandaplay3 = 0;
+        int positionx = 0;
+        int positiony = 0;
+
+        byte boton1canal = 176;
+        byte boton2canal = 176;
+        byte boton3canal = 176;
+        byte boton4canal = 176;
+        byte boton5canal = 176;
+        byte boton6canal = 176;
+        byte boton7canal = 176;
+        byte boton8canal = 176;
+        byte boton9canal = 176;
+        byte boton10canal = 176;
+        byte boton11canal = 176;
+        byte boton12canal = 176;
+        byte MIDCC1number = 1;
+        byte MIDCC2number = 1;
+        byte MIDCC3number = 1;
+        byte MIDCC4number = 1;
+        byte MIDCC5number = 1;
+        byte MIDCC6number = 1;
+        byte MIDCC7number = 1;
+        byte MIDCC8number = 1;
+        byte MIDCC9number = 1;
+        byte MIDCC10number = 1;
+        byte MIDCC11number = 1;
+        byte MIDCC12number = 1;
+
+        FileStream fsin;
+        POINT puntito;
+        RadialController _radialController;
+        BMIDI.DataCallback onBMIDI_DataRef;
+
+        [DllImport("user32.dll")]
+        static extern void keybd_event(byte bVk, byte bScan, uint dwFlags, int dwExtraInfo);
+        [DllImport("user32.dll")]
+        static extern bool BlockInput(bool fBlockIt);
+        [DllImport("user32.dll")]
+        static extern bool GetCursorPos(out POINT lpPoint);
+        [DllImport("user32.dll")]
+        static extern bool SetCursorPos(int X, int Y);
+        [DllImport("user32.dll")]
+        static extern IntPtr WindowFromPoint(POINT Point);
+        [DllImport("user32.dll")]
+        static extern IntPtr GetParent(IntPtr hWnd);
+        [DllImport("user32.dll")]
+        static extern bool ShowWindow(IntPtr hWnd, int nCmdShow);
+        [DllImport("user32.dll", EntryPoint = "FindWindow")]
+        static extern IntPtr FindWindowByCaption(IntPtr ZeroOnly, string lpWindowName);
+        [DllImport("user32.dll")]
+        static extern bool SystemParametersInfo(uint uiAction, uint uiParam, int pvParam, uint fWinIni);
+        [DllImport("user32.dll")]
+        static extern short VkKeyScan(char ch);
+        [DllImport("shcore.dll")]
+        static extern int SetProcessDpiAwareness(PROCESS_DPI_AWARENESS value);
+        [DllImport("shcore.dll")]
+        static extern int GetProcessDpiAwareness(IntPtr hprocess, out PROCESS_DPI_AWARENESS value);
+
+        struct POINT
+        {
+            public int X;
+            public int Y;
+        }
+
+        enum PROCESS_DPI_AWARENESS
+        {
+            Process_DPI_Unaware = 0,
+            Process_System_DPI_Aware = 1,
+            Process_Per_Monitor_DPI_Aware = 2
+        }
+
+        const int VK_SHIFT = 0x10;
+        const int VK_CTRL = 0x11;
+        const int VK_ALT = 0x12;
+        const uint KEYEVENTF_KEYDOWN = 0x0001;
+        const uint KEYEVENTF_KEYUP = 0x0002;
+
+        static bool IsAlphaNumeric(string texto)
+        {
+            return texto.Length > 0 && texto.All(char.IsLetterOrDigit);
+        }
+
 
         public MainWindow()
         {
@@ -235,7 +490,6 @@ namespace Elephant
             }
 
 
-            MouseHook.imputAction += EventA;
 
 
 
@@ -529,7 +783,7 @@ namespace Elephant
             // belongs inside that pair, before the release.
             BMIDI.UNLOCK_init();
             Thread.Sleep(500);
-            int res, portIndex = 0;
+            portIndex = 0;
             // A negative index means no port named "Elephant" exists yet, and one is added. If
             // AddPort throws, portIndex stays negative and is still passed to Connect below.
             portIndex = BMIDI.GetPortIndexByName("Elephant", "Elephant");
@@ -549,6 +803,7 @@ namespace Elephant
 
             BMIDI.UNLOCK_release();
             Thread.Sleep(50);
+            onBMIDI_DataRef = onBMIDI_Data;
             // The port is opened as input, and incoming data goes to onBMIDI_DataRef. The handle
             // written to handlemidi is what later MIDI calls use, and res from this call is not
             // checked.
@@ -625,6 +880,129 @@ namespace Elephant
                 case 20: shutlte.IsEnabled = false; break;
                 case 21: scrub.IsEnabled = false; break;
                 case 22: mcuREC.IsEnabled = false; break;
+            }
+        }
+
+        /// <summary>
+        /// Creates the dial controller for this window, clears the dial's default menu, adds the
+        /// program's own item and subscribes the turn and press, then pushes the settings into the
+        /// controls and registers the hotkeys through startea.
+        /// </summary>
+        private void MainWindow_Loaded(object sender, RoutedEventArgs e)
+        {
+            IntPtr hwnd = new WindowInteropHelper(this).Handle;
+            IRadialControllerInterop radialControllerInterop = (IRadialControllerInterop)System.Runtime.InteropServices.WindowsRuntime.WindowsRuntimeMarshal.GetActivationFactory(typeof(RadialController));
+            Guid guidc = typeof(RadialController).GetInterface("IRadialController").GUID;
+            _radialController = radialControllerInterop.CreateForWindow(hwnd, ref guidc);
+
+            RadialControllerConfiguration configuracion = radialControllerConfigInterop.GetForWindow(hwnd, ref guida);
+            configuracion.SetDefaultMenuItems(new RadialControllerSystemMenuItemKind[] { });
+            _radialController.Menu.Items.Add(RadialControllerMenuItem.CreateFromKnownIcon("Elephant", RadialControllerMenuKnownIcon.Scroll));
+
+            _radialController.RotationChanged += OnRotationChanged;
+            _radialController.ButtonClicked += OnButtonClicked;
+
+            startea();
+        }
+
+        /// <summary>
+        /// The dial press. It is also called with nulls from the hotkeys and the on-screen close
+        /// button, so it reads neither argument.
+        /// </summary>
+        private void OnButtonClicked(RadialController sender, RadialControllerButtonClickedEventArgs args)
+        {
+            // A drag that a dial turn started ends with the button the turn pressed.
+            if (holacomesta == 1)
+            {
+                holacomesta = 0;
+                if (lefthand == "no")
+                {
+                    VirtualMouse.LeftUp(0, 0);
+                }
+                else
+                {
+                    VirtualMouse2.LeftUp(0, 0);
+                }
+            }
+            blockswicthes = 1;
+            estadodelascosa = 1;
+
+            // With the settings panel open, the press registers the edited hotkeys and closes it.
+            if (panelviewbox.Visibility == Visibility.Visible)
+            {
+                loshotkeys();
+            }
+            else if (base.Visibility == Visibility.Hidden || ajustador.Visibility == Visibility.Hidden)
+            {
+                base.Visibility = Visibility.Visible;
+                ajustador.Visibility = Visibility.Visible;
+                toggle = false;
+            }
+            else
+            {
+                ajustador.Visibility = Visibility.Hidden;
+                dispara();
+            }
+        }
+
+        /// <summary>
+        /// While a hotkey box is learning, each key down writes the held modifiers and the key, as
+        /// Keys names joined by "+", into that box: the text Combination.FromString reads back.
+        /// </summary>
+        private void ComponentDispatcher_ThreadPreprocessMessage(ref MSG msg, ref bool handled)
+        {
+            if ((msg.message == 0x0100 || msg.message == 0x0104) && aprendehotkey >= 1 && aprendehotkey <= 22)
+            {
+                Keys tecla = (Keys)(int)msg.wParam & Keys.KeyCode;
+                if (tecla == Keys.ShiftKey || tecla == Keys.ControlKey || tecla == Keys.Menu)
+                {
+                    return;
+                }
+                string texto = "";
+                if ((System.Windows.Forms.Control.ModifierKeys & Keys.Shift) != 0) { texto += "Shift+"; }
+                if ((System.Windows.Forms.Control.ModifierKeys & Keys.Alt) != 0) { texto += "Alt+"; }
+                if ((System.Windows.Forms.Control.ModifierKeys & Keys.Control) != 0) { texto += "Control+"; }
+                texto += tecla.ToString();
+
+                System.Windows.Controls.TextBox caja = null;
+                switch (aprendehotkey)
+                {
+                    case 1: caja = hotkeyVRT; break;
+                    case 2: caja = hotkeyHRZ; break;
+                    case 3: caja = hotkeyKNB; break;
+                    case 4: caja = hotkeyCOM; break;
+                    case 5: caja = hotkeySCR; break;
+                    case 6: caja = hotkeyMIDI; break;
+                    case 7: caja = hotkeyESCAPE; break;
+                    case 8: caja = hotkeyMBT2; break;
+                    case 9: caja = hotkeyMBT3; break;
+                    case 10: caja = hotkeyMBT4; break;
+                    case 11: caja = hotkeyMBT5; break;
+                    case 12: caja = hotkeyMBT6; break;
+                    case 13: caja = hotkeyMBT7; break;
+                    case 14: caja = hotkeyMBT8; break;
+                    case 15: caja = hotkeyMBT9; break;
+                    case 16: caja = hotkeyMBT10; break;
+                    case 17: caja = hotkeyMBT11; break;
+                    case 18: caja = hotkeyMBT12; break;
+                    case 19: caja = mcuPlaySTop; break;
+                    case 20: caja = shutlte; break;
+                    case 21: caja = scrub; break;
+                    case 22: caja = mcuREC; break;
+                }
+                caja.Text = texto;
+            }
+        }
+
+        /// <summary>
+        /// MIDI input from the virtual port. The DAW echoes the scrub note (0x90 0x65): velocity
+        /// above 0 means scrub is on, 0 means off. Other messages are ignored.
+        /// </summary>
+        private void onBMIDI_Data(IntPtr handle, byte[] data, int length, IntPtr cbParam)
+        {
+            if (length >= 3 && data[0] == 0x90 && data[1] == 0x65)
+            {
+                estadodelscrub = data[2] > 0 ? 1 : 0;
             }
         }
 

@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace Elephant
+{
+    public partial class App : Application
+    {
+    }
+}
