@@ -911,7 +911,8 @@ namespace Elephant
         /// </summary>
         private void OnButtonClicked(RadialController sender, RadialControllerButtonClickedEventArgs args)
         {
-            // A drag that a dial turn started ends with the button the turn pressed.
+            // A drag that a dial turn started ends with the button the turn pressed, and input
+            // that a locked drag blocked is let through again.
             if (holacomesta == 1)
             {
                 holacomesta = 0;
@@ -923,6 +924,7 @@ namespace Elephant
                 {
                     VirtualMouse2.LeftUp(0, 0);
                 }
+                BlockInput(false);
             }
             blockswicthes = 1;
             estadodelascosa = 1;
@@ -941,6 +943,7 @@ namespace Elephant
             else
             {
                 ajustador.Visibility = Visibility.Hidden;
+                toggle = true;
                 dispara();
             }
         }
@@ -989,6 +992,11 @@ namespace Elephant
                     case 20: caja = shutlte; break;
                     case 21: caja = scrub; break;
                     case 22: caja = mcuREC; break;
+                }
+                // Keys typed into another text box, such as shuttletext, stay out of the learning box.
+                if (Keyboard.FocusedElement is System.Windows.Controls.TextBox && Keyboard.FocusedElement != caja)
+                {
+                    return;
                 }
                 caja.Text = texto;
             }

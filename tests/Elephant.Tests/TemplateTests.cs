@@ -99,6 +99,40 @@ namespace Elephant.Tests
             {
                 Assert.Equal(ours[id], built[id]);
             }
+
+            // Every key name that a handler of the key lists _2 … _12 compares is an item of that list in the built view.
+            var items = ItemStrings(File.ReadAllBytes(Path.Combine(Path.GetDirectoryName(generated), "MainWindow.baml")));
+            var compared = Directory.GetFiles(Path.Combine(Root, "src"), "MainWindow.1?.xaml.cs")
+                .SelectMany(f => Regex.Matches(File.ReadAllText(f), @"(_\d+)\.SelectedValue\.ToString\(\) == ""([^""]*)""").Cast<Match>())
+                .Where(m => int.Parse(m.Groups[1].Value.Substring(1)) % 2 == 0)
+                .ToList();
+            Assert.Equal(6, compared.Select(m => m.Groups[1].Value).Distinct().Count());
+            Assert.All(compared, m => Assert.Contains(m.Groups[2].Value, items[m.Groups[1].Value]));
+        }
+
+        // The item strings of the built view under the x:Name of their list. A name is a property
+        // record (0x24, size = length + 6, property id, length-prefixed UTF-8), an item a text
+        // record (0x11, size = length + 4, length-prefixed UTF-8).
+        static ILookup<string, string> ItemStrings(byte[] baml)
+        {
+            var items = new System.Collections.Generic.List<(string List, string Item)>();
+            string list = "";
+            for (int i = 0; i + 5 < baml.Length; i++)
+            {
+                if (baml[i] == 0x11 && baml[i + 1] == baml[i + 2] + 4 && i + 3 + baml[i + 2] <= baml.Length)
+                {
+                    items.Add((list, System.Text.Encoding.UTF8.GetString(baml, i + 3, baml[i + 2])));
+                }
+                else if (baml[i] == 0x24 && baml[i + 1] == baml[i + 4] + 6 && i + 5 + baml[i + 4] <= baml.Length)
+                {
+                    string value = System.Text.Encoding.UTF8.GetString(baml, i + 5, baml[i + 4]);
+                    if (Regex.IsMatch(value, @"^_\d+$"))
+                    {
+                        list = value;
+                    }
+                }
+            }
+            return items.ToLookup(p => p.List, p => p.Item);
         }
 
         // Each case of Connect, as its assignments and event hookups, with the markup compiler's
