@@ -232,7 +232,7 @@ namespace Elephant
                                     // Haptics are reconsidered only for custom values of 5 or
                                     // more. Smaller values keep whatever haptic state was already
                                     // set.
-                                    if (Convert.ToInt16(customMID.Text) >= 5 && ajustador.Visibility == Visibility.Hidden)
+                                    if (Convert.ToDouble(customMID.Text) >= 5 && ajustador.Visibility == Visibility.Hidden)
                                     {
                                         try
                                         {
@@ -391,7 +391,7 @@ namespace Elephant
                                     {
                                         _radialController.RotationResolutionInDegrees = Convert.ToDouble(customXT1.Text);
                                     }
-                                    if (Convert.ToInt16(customXT1.Text) >= 5 && ajustador.Visibility == Visibility.Hidden)
+                                    if (Convert.ToDouble(customXT1.Text) >= 5 && ajustador.Visibility == Visibility.Hidden)
                                     {
                                         try
                                         {
@@ -542,7 +542,7 @@ namespace Elephant
                                     {
                                         _radialController.RotationResolutionInDegrees = Convert.ToDouble(customXT2.Text);
                                     }
-                                    if (Convert.ToInt16(customXT2.Text) >= 5 && ajustador.Visibility == Visibility.Hidden)
+                                    if (Convert.ToDouble(customXT2.Text) >= 5 && ajustador.Visibility == Visibility.Hidden)
                                     {
                                         try
                                         {
@@ -585,13 +585,15 @@ namespace Elephant
   
         }
         /// <summary>
-        /// One-shot timer tick. It stops itself, returns the pointer to the saved press position,
+        /// One-shot timer tick. It stops itself and drops the subscription that each release adds,
+        /// then returns the pointer to the saved press position,
         /// and only then releases the input block set on mouse-up. Reversing this order would let
         /// user movement get in between.
         /// </summary>
         private void timer_EMA(object sender, EventArgs args)
         {
             timerEMA.Stop();
+            timerEMA.Tick -= new EventHandler(timer_EMA);
             // positionx/positiony come from hook event coordinates, and SetCursorPos takes screen
             // coordinates.
             SetCursorPos(positionx, positiony);

@@ -374,14 +374,14 @@ namespace Elephant
             XmlSerializer formatter = new XmlSerializer(typeof(Config));
 
             // Only the unnamed save (savilin 0) overwrites Default.elephant. FileMode.Create
-            // truncates an existing file, and the stream is opened before the try, so a failure to
-            // open (for example no write access under Program Files) is not caught here. Errors
-            // during serialization are swallowed and leave a truncated file.
+            // truncates an existing file. A failure to open (for example no write access under
+            // Program Files) is swallowed like errors during serialization, which leave a
+            // truncated file.
             if (savilin == 0)
             {
-                System.IO.FileStream writer = new System.IO.FileStream((Environment.Is64BitOperatingSystem ? Environment.GetEnvironmentVariable("ProgramFiles(x86)") : Environment.GetEnvironmentVariable("ProgramFiles")) + @"" + "\\JalvaNia\\Elephant" + @"" + "\\Templates" + @"" + @"\Default.elephant", System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.None);
                 try
                 {
+                    System.IO.FileStream writer = new System.IO.FileStream((Environment.Is64BitOperatingSystem ? Environment.GetEnvironmentVariable("ProgramFiles(x86)") : Environment.GetEnvironmentVariable("ProgramFiles")) + @"" + "\\JalvaNia\\Elephant" + @"" + "\\Templates" + @"" + @"\Default.elephant", System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.None);
                     using (writer)
                         formatter.Serialize(writer, element); 
                 }
@@ -410,7 +410,15 @@ namespace Elephant
                 // startup template is left unchanged.
                 if (saveFileDialog.FileName != "")
                 {
-                    System.IO.FileStream saving = (System.IO.FileStream)saveFileDialog.OpenFile();
+                    System.IO.FileStream saving;
+                    try
+                    {
+                        saving = (System.IO.FileStream)saveFileDialog.OpenFile();
+                    }
+                    catch
+                    {
+                        return;
+                    }
                     formatter.Serialize(saving, element);
                     saving.Close();
 
@@ -429,9 +437,13 @@ namespace Elephant
                     }
                     aso = 1;
                     // Setting Text selects the matching item, and SelectedValue below depends on
-                    // that. If the new name is not found in the list, SelectedValue is null and
-                    // ToString throws.
+                    // that. A name not found in the list (saved outside Templates) leaves
+                    // SelectedValue null, and the startup template is left unchanged.
                     cargador.Text = safe;
+                    if (cargador.SelectedValue == null)
+                    {
+                        return;
+                    }
 
                     // This records the template just saved as the one to load at startup, together
                     // with the current startup flag.
@@ -446,9 +458,9 @@ namespace Elephant
 
                     // The startup record is XML even though the file name ends in .dll. Any code
                     // that reads it must use the same Start serializer.
-                    System.IO.FileStream writer2 = new System.IO.FileStream((Environment.Is64BitOperatingSystem ? Environment.GetEnvironmentVariable("ProgramFiles(x86)") : Environment.GetEnvironmentVariable("ProgramFiles")) + @"" + "\\JalvaNia\\Elephant" + @"" + @"\Setup.dll", System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.None);
                     try
                     {
+                        System.IO.FileStream writer2 = new System.IO.FileStream((Environment.Is64BitOperatingSystem ? Environment.GetEnvironmentVariable("ProgramFiles(x86)") : Environment.GetEnvironmentVariable("ProgramFiles")) + @"" + "\\JalvaNia\\Elephant" + @"" + @"\Setup.dll", System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.None);
                         using (writer2)
                             formatter2.Serialize(writer2, info);
                     }

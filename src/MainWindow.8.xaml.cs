@@ -1056,9 +1056,8 @@ public partial class MainWindow : System.Windows.Window, System.Windows.Markup.I
 
     /// <summary>
     /// Entering MIDI mode dims and disables every mouse/hotkey-only control and forces scrubbing
-    /// and the extra-button switch off. DirectModex is set to "1" here even though the directmode
-    /// box is cleared, and that clear fires directmode_Unchecked, which resets DirectModex to "0".
-    /// The final value therefore depends on the order in which these lines run.
+    /// and the extra-button switch off. DirectModex is set to "0" here, as the directmode box is
+    /// cleared, also when that box was already clear and directmode_Unchecked does not fire.
     /// </summary>
     private void startinmidi_Checked(object sender, System.Windows.RoutedEventArgs e) {
 
@@ -1075,8 +1074,8 @@ public partial class MainWindow : System.Windows.Window, System.Windows.Markup.I
         scrubbt1.IsChecked = false;
         scrubbt1.Opacity = 0.2;
         MIDIModeDefaultx = "1";
-        DirectModex = "1";
-        // Clearing directmode here fires directmode_Unchecked.
+        DirectModex = "0";
+        // Clearing directmode here fires directmode_Unchecked when it was ticked.
         directmode.IsChecked = false;
         xtrabuttonsgrid.Opacity = 0.2;
 

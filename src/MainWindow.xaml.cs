@@ -523,12 +523,11 @@ namespace Elephant
 
             Start Start = new Start();
             XmlSerializer serializer1 = new XmlSerializer(typeof(Start));
-            // The stream is opened before the try, so a missing or locked setup.dll throws out of
-            // the constructor instead of being swallowed by the catch below. FileShare.None also
-            // makes the open fail while any other handle holds the file.
-            var fs = new FileStream((Environment.Is64BitOperatingSystem ? Environment.GetEnvironmentVariable("ProgramFiles(x86)") : Environment.GetEnvironmentVariable("ProgramFiles")) + "\\JalvaNia\\Elephant\\setup.dll", FileMode.Open, FileAccess.Read, FileShare.None);
+            // A missing or locked setup.dll (FileShare.None fails while any other handle holds
+            // the file) is caught below, and the template is then taken from the combo box text.
             try
             {
+                var fs = new FileStream((Environment.Is64BitOperatingSystem ? Environment.GetEnvironmentVariable("ProgramFiles(x86)") : Environment.GetEnvironmentVariable("ProgramFiles")) + "\\JalvaNia\\Elephant\\setup.dll", FileMode.Open, FileAccess.Read, FileShare.None);
                 using (fs)
                 {
                     // setup.dll is read as XML for the Start type; it supplies the template name
@@ -546,10 +545,9 @@ namespace Elephant
 
             };
 
-            // This compares object references, because SelectedValue is typed as object, so it is
-            // true only when the selected value is the same string instance as the literal.
-            // Otherwise the file name is built from the combo box Text plus ".elephant".
-            if (cargador.SelectedValue == "Default")
+            // A selected "Default" loads Default.elephant; otherwise the file name is built from
+            // the combo box Text plus ".elephant".
+            if ((string)cargador.SelectedValue == "Default")
             {
                 carga = "Default.elephant";
             }
