@@ -487,20 +487,11 @@ namespace Elephant
             if (Lista.SelectedIndex == 5)
             {
                 scrubbt1.IsChecked = true;
-            }
-            else
-            {
-
-                scrubbt1.IsChecked = false;
-            }
-
-            if (Lista.SelectedIndex == 5)
-            {
                 lineaslogicas.Visibility = System.Windows.Visibility.Hidden;
             }
             else
             {
-
+                scrubbt1.IsChecked = false;
                 lineaslogicas.Visibility = System.Windows.Visibility.Visible;
             }
         }
