@@ -102,7 +102,7 @@ namespace Elephant.Tests
 
             // Every key name that a handler of the key lists _2 … _12 compares is an item of that list in the built view.
             var items = ItemStrings(File.ReadAllBytes(Path.Combine(Path.GetDirectoryName(generated), "MainWindow.baml")));
-            var compared = Directory.GetFiles(Path.Combine(Root, "src"), "MainWindow.1?.xaml.cs")
+            var compared = Directory.GetFiles(Path.Combine(Root, "src"), "MainWindow.KeyLists*.xaml.cs")
                 .SelectMany(f => Regex.Matches(File.ReadAllText(f), @"(_\d+)\.SelectedValue\.ToString\(\) == ""([^""]*)""").Cast<Match>())
                 .Where(m => int.Parse(m.Groups[1].Value.Substring(1)) % 2 == 0)
                 .ToList();
