@@ -31,329 +31,267 @@ namespace Elephant
 			this._10y = this._10.SelectedValue.ToString();
 			// Only a single letter or digit goes through VkKeyScan. Multi-character names such as
 			// "F1" or "Space" fall through to the fixed table below.
-			bool flag = MainWindow.IsAlphaNumeric(this._10.SelectedValue.ToString()) && this._10.SelectedValue.ToString().Length == 1;
-			if (flag)
+			if (IsAlphaNumeric(this._10.SelectedValue.ToString()) && this._10.SelectedValue.ToString().Length == 1)
 			{
 				// VkKeyScan packs the shift state in the high byte and the key code in the low
 				// byte, so the mask keeps only the key code. For example, 'A' gives 0x0141 on a US
 				// layout, and 0x0141 & 255 = 0x41. If the character has no key in the current
 				// layout, VkKeyScan returns -1 and the mask yields 0xFF.
-				int num = (int)MainWindow.VkKeyScan(Convert.ToChar(this._10.SelectedValue.ToString())) & 255;
+				int retval = VkKeyScan(Convert.ToChar(this._10.SelectedValue.ToString())) & 255;
 				// Formats the code in the same "0x.." hex form as the table entries, so the parse
 				// at the end of the method handles both paths alike. 0x41 becomes "0x41".
-				this._10ya = string.Format("0x{0:X}", num);
+				this._10ya = string.Format("0x{0:X}", retval);
 			}
 			else
 			{
 				// The fixed codes are the standard Windows virtual key values. F1 to F24 run in
 				// order from 0x70 to 0x87, so each step in the F-number adds one.
-				bool flag2 = this._10.SelectedValue.ToString() == "F1";
-				if (flag2)
+				if (this._10.SelectedValue.ToString() == "F1")
 				{
 					this._10ya = "0x70";
 				}
-				bool flag3 = this._10.SelectedValue.ToString() == "F2";
-				if (flag3)
+				if (this._10.SelectedValue.ToString() == "F2")
 				{
 					this._10ya = "0x71";
 				}
-				bool flag4 = this._10.SelectedValue.ToString() == "F3";
-				if (flag4)
+				if (this._10.SelectedValue.ToString() == "F3")
 				{
 					this._10ya = "0x72";
 				}
-				bool flag5 = this._10.SelectedValue.ToString() == "F4";
-				if (flag5)
+				if (this._10.SelectedValue.ToString() == "F4")
 				{
 					this._10ya = "0x73";
 				}
-				bool flag6 = this._10.SelectedValue.ToString() == "F5";
-				if (flag6)
+				if (this._10.SelectedValue.ToString() == "F5")
 				{
 					this._10ya = "0x74";
 				}
-				bool flag7 = this._10.SelectedValue.ToString() == "F6";
-				if (flag7)
+				if (this._10.SelectedValue.ToString() == "F6")
 				{
 					this._10ya = "0x75";
 				}
-				bool flag8 = this._10.SelectedValue.ToString() == "F7";
-				if (flag8)
+				if (this._10.SelectedValue.ToString() == "F7")
 				{
 					this._10ya = "0x76";
 				}
-				bool flag9 = this._10.SelectedValue.ToString() == "F8";
-				if (flag9)
+				if (this._10.SelectedValue.ToString() == "F8")
 				{
 					this._10ya = "0x77";
 				}
-				bool flag10 = this._10.SelectedValue.ToString() == "F9";
-				if (flag10)
+				if (this._10.SelectedValue.ToString() == "F9")
 				{
 					this._10ya = "0x78";
 				}
-				bool flag11 = this._10.SelectedValue.ToString() == "F10";
-				if (flag11)
+				if (this._10.SelectedValue.ToString() == "F10")
 				{
 					this._10ya = "0x79";
 				}
-				bool flag12 = this._10.SelectedValue.ToString() == "F11";
-				if (flag12)
+				if (this._10.SelectedValue.ToString() == "F11")
 				{
 					this._10ya = "0x7A";
 				}
-				bool flag13 = this._10.SelectedValue.ToString() == "F12";
-				if (flag13)
+				if (this._10.SelectedValue.ToString() == "F12")
 				{
 					this._10ya = "0x7B";
 				}
-				bool flag14 = this._10.SelectedValue.ToString() == "F13";
-				if (flag14)
+				if (this._10.SelectedValue.ToString() == "F13")
 				{
 					this._10ya = "0x7C";
 				}
-				bool flag15 = this._10.SelectedValue.ToString() == "F14";
-				if (flag15)
+				if (this._10.SelectedValue.ToString() == "F14")
 				{
 					this._10ya = "0x7D";
 				}
-				bool flag16 = this._10.SelectedValue.ToString() == "F15";
-				if (flag16)
+				if (this._10.SelectedValue.ToString() == "F15")
 				{
 					this._10ya = "0x7E";
 				}
-				bool flag17 = this._10.SelectedValue.ToString() == "F16";
-				if (flag17)
+				if (this._10.SelectedValue.ToString() == "F16")
 				{
 					this._10ya = "0x7F";
 				}
-				bool flag18 = this._10.SelectedValue.ToString() == "F17";
-				if (flag18)
+				if (this._10.SelectedValue.ToString() == "F17")
 				{
 					this._10ya = "0x80";
 				}
-				bool flag19 = this._10.SelectedValue.ToString() == "F18";
-				if (flag19)
+				if (this._10.SelectedValue.ToString() == "F18")
 				{
 					this._10ya = "0x81";
 				}
-				bool flag20 = this._10.SelectedValue.ToString() == "F19";
-				if (flag20)
+				if (this._10.SelectedValue.ToString() == "F19")
 				{
 					this._10ya = "0x82";
 				}
-				bool flag21 = this._10.SelectedValue.ToString() == "F20";
-				if (flag21)
+				if (this._10.SelectedValue.ToString() == "F20")
 				{
 					this._10ya = "0x83";
 				}
-				bool flag22 = this._10.SelectedValue.ToString() == "F21";
-				if (flag22)
+				if (this._10.SelectedValue.ToString() == "F21")
 				{
 					this._10ya = "0x84";
 				}
-				bool flag23 = this._10.SelectedValue.ToString() == "F22";
-				if (flag23)
+				if (this._10.SelectedValue.ToString() == "F22")
 				{
 					this._10ya = "0x85";
 				}
-				bool flag24 = this._10.SelectedValue.ToString() == "F23";
-				if (flag24)
+				if (this._10.SelectedValue.ToString() == "F23")
 				{
 					this._10ya = "0x86";
 				}
-				bool flag25 = this._10.SelectedValue.ToString() == "F24";
-				if (flag25)
+				if (this._10.SelectedValue.ToString() == "F24")
 				{
 					this._10ya = "0x87";
 				}
 				// These display strings must match the list items exactly, including the two
 				// spaces before the parenthesis. Otherwise no branch matches and the old code
 				// stays in place.
-				bool flag26 = this._10.SelectedValue.ToString() == "+  (plus)";
-				if (flag26)
+				if (this._10.SelectedValue.ToString() == "+  (plus)")
 				{
 					this._10ya = "0xBB";
 				}
-				bool flag27 = this._10.SelectedValue.ToString() == "-  (minus)";
-				if (flag27)
+				if (this._10.SelectedValue.ToString() == "-  (minus)")
 				{
 					this._10ya = "0xBD";
 				}
-				bool flag28 = this._10.SelectedValue.ToString() == ",  (comma)";
-				if (flag28)
+				if (this._10.SelectedValue.ToString() == ",  (comma)")
 				{
 					this._10ya = "0xBC";
 				}
-				bool flag29 = this._10.SelectedValue.ToString() == ".  (period)";
-				if (flag29)
+				if (this._10.SelectedValue.ToString() == ".  (period)")
 				{
 					this._10ya = "0xBE";
 				}
 				// Num Pad 0 to 9 run in order from 0x60 to 0x69. The operator keys that follow are
 				// not in display order: * is 0x6A, + is 0x6B, - is 0x6D, . is 0x6E and / is 0x6F.
-				bool flag30 = this._10.SelectedValue.ToString() == "Num Pad 0";
-				if (flag30)
+				if (this._10.SelectedValue.ToString() == "Num Pad 0")
 				{
 					this._10ya = "0x60";
 				}
-				bool flag31 = this._10.SelectedValue.ToString() == "Num Pad 1";
-				if (flag31)
+				if (this._10.SelectedValue.ToString() == "Num Pad 1")
 				{
 					this._10ya = "0x61";
 				}
-				bool flag32 = this._10.SelectedValue.ToString() == "Num Pad 2";
-				if (flag32)
+				if (this._10.SelectedValue.ToString() == "Num Pad 2")
 				{
 					this._10ya = "0x62";
 				}
-				bool flag33 = this._10.SelectedValue.ToString() == "Num Pad 3";
-				if (flag33)
+				if (this._10.SelectedValue.ToString() == "Num Pad 3")
 				{
 					this._10ya = "0x63";
 				}
-				bool flag34 = this._10.SelectedValue.ToString() == "Num Pad 4";
-				if (flag34)
+				if (this._10.SelectedValue.ToString() == "Num Pad 4")
 				{
 					this._10ya = "0x64";
 				}
-				bool flag35 = this._10.SelectedValue.ToString() == "Num Pad 5";
-				if (flag35)
+				if (this._10.SelectedValue.ToString() == "Num Pad 5")
 				{
 					this._10ya = "0x65";
 				}
-				bool flag36 = this._10.SelectedValue.ToString() == "Num Pad 6";
-				if (flag36)
+				if (this._10.SelectedValue.ToString() == "Num Pad 6")
 				{
 					this._10ya = "0x66";
 				}
-				bool flag37 = this._10.SelectedValue.ToString() == "Num Pad 7";
-				if (flag37)
+				if (this._10.SelectedValue.ToString() == "Num Pad 7")
 				{
 					this._10ya = "0x67";
 				}
-				bool flag38 = this._10.SelectedValue.ToString() == "Num Pad 8";
-				if (flag38)
+				if (this._10.SelectedValue.ToString() == "Num Pad 8")
 				{
 					this._10ya = "0x68";
 				}
-				bool flag39 = this._10.SelectedValue.ToString() == "Num Pad 9";
-				if (flag39)
+				if (this._10.SelectedValue.ToString() == "Num Pad 9")
 				{
 					this._10ya = "0x69";
 				}
-				bool flag40 = this._10.SelectedValue.ToString() == "Num Pad *";
-				if (flag40)
+				if (this._10.SelectedValue.ToString() == "Num Pad *")
 				{
 					this._10ya = "0x6A";
 				}
-				bool flag41 = this._10.SelectedValue.ToString() == "Num Pad /";
-				if (flag41)
+				if (this._10.SelectedValue.ToString() == "Num Pad /")
 				{
 					this._10ya = "0x6F";
 				}
-				bool flag42 = this._10.SelectedValue.ToString() == "Num Pad +";
-				if (flag42)
+				if (this._10.SelectedValue.ToString() == "Num Pad +")
 				{
 					this._10ya = "0x6B";
 				}
-				bool flag43 = this._10.SelectedValue.ToString() == "Num Pad -";
-				if (flag43)
+				if (this._10.SelectedValue.ToString() == "Num Pad -")
 				{
 					this._10ya = "0x6D";
 				}
-				bool flag44 = this._10.SelectedValue.ToString() == "Num Pad .";
-				if (flag44)
+				if (this._10.SelectedValue.ToString() == "Num Pad .")
 				{
 					this._10ya = "0x6E";
 				}
-				bool flag45 = this._10.SelectedValue.ToString() == "Arrow Down";
-				if (flag45)
+				if (this._10.SelectedValue.ToString() == "Arrow Down")
 				{
 					this._10ya = "0x28";
 				}
-				bool flag46 = this._10.SelectedValue.ToString() == "Arrow Left";
-				if (flag46)
+				if (this._10.SelectedValue.ToString() == "Arrow Left")
 				{
 					this._10ya = "0x25";
 				}
-				bool flag47 = this._10.SelectedValue.ToString() == "Arrow Right";
-				if (flag47)
+				if (this._10.SelectedValue.ToString() == "Arrow Right")
 				{
 					this._10ya = "0x27";
 				}
-				bool flag48 = this._10.SelectedValue.ToString() == "Arrow Up";
-				if (flag48)
+				if (this._10.SelectedValue.ToString() == "Arrow Up")
 				{
 					this._10ya = "0x26";
 				}
-				bool flag49 = this._10.SelectedValue.ToString() == "Backspace";
-				if (flag49)
+				if (this._10.SelectedValue.ToString() == "Backspace")
 				{
 					this._10ya = "0x08";
 				}
-				bool flag50 = this._10.SelectedValue.ToString() == "Delete";
-				if (flag50)
+				if (this._10.SelectedValue.ToString() == "Delete")
 				{
 					this._10ya = "0x2E";
 				}
-				bool flag51 = this._10.SelectedValue.ToString() == "End";
-				if (flag51)
+				if (this._10.SelectedValue.ToString() == "End")
 				{
 					this._10ya = "0x23";
 				}
-				bool flag52 = this._10.SelectedValue.ToString() == "Enter";
-				if (flag52)
+				if (this._10.SelectedValue.ToString() == "Enter")
 				{
 					this._10ya = "0x0D";
 				}
-				bool flag53 = this._10.SelectedValue.ToString() == "Home";
-				if (flag53)
+				if (this._10.SelectedValue.ToString() == "Home")
 				{
 					this._10ya = "0x24";
 				}
-				bool flag54 = this._10.SelectedValue.ToString() == "Insert";
-				if (flag54)
+				if (this._10.SelectedValue.ToString() == "Insert")
 				{
 					this._10ya = "0x2D";
 				}
-				bool flag55 = this._10.SelectedValue.ToString() == "Media Vol Down";
-				if (flag55)
+				if (this._10.SelectedValue.ToString() == "Media Vol Down")
 				{
 					this._10ya = "0xAE";
 				}
-				bool flag56 = this._10.SelectedValue.ToString() == "Media Vol Up";
-				if (flag56)
+				if (this._10.SelectedValue.ToString() == "Media Vol Up")
 				{
 					this._10ya = "0xAF";
 				}
-				bool flag57 = this._10.SelectedValue.ToString() == "Media Next Track";
-				if (flag57)
+				if (this._10.SelectedValue.ToString() == "Media Next Track")
 				{
 					this._10ya = "0xB0";
 				}
-				bool flag58 = this._10.SelectedValue.ToString() == "Media Prev Track";
-				if (flag58)
+				if (this._10.SelectedValue.ToString() == "Media Prev Track")
 				{
 					this._10ya = "0xB1";
 				}
-				bool flag59 = this._10.SelectedValue.ToString() == "Page Down";
-				if (flag59)
+				if (this._10.SelectedValue.ToString() == "Page Down")
 				{
 					this._10ya = "0x22";
 				}
-				bool flag60 = this._10.SelectedValue.ToString() == "Page Up";
-				if (flag60)
+				if (this._10.SelectedValue.ToString() == "Page Up")
 				{
 					this._10ya = "0x21";
 				}
-				bool flag61 = this._10.SelectedValue.ToString() == "Space";
-				if (flag61)
+				if (this._10.SelectedValue.ToString() == "Space")
 				{
 					this._10ya = "0x20";
 				}
-				bool flag62 = this._10.SelectedValue.ToString() == "Tab";
-				if (flag62)
+				if (this._10.SelectedValue.ToString() == "Tab")
 				{
 					this._10ya = "0x09";
 				}
@@ -396,318 +334,256 @@ namespace Elephant
 			_12y = _12.SelectedValue.ToString();
 			// Only a single letter or digit uses the layout lookup. Other names use the fixed
 			// table.
-			bool flag = MainWindow.IsAlphaNumeric(this._12.SelectedValue.ToString()) && this._12.SelectedValue.ToString().Length == 1;
-			if (flag)
+			if (IsAlphaNumeric(this._12.SelectedValue.ToString()) && this._12.SelectedValue.ToString().Length == 1)
 			{
 				// Keeps the low byte of VkKeyScan, which is the key code, and drops the shift
 				// state in the high byte.
-				int num = (int)MainWindow.VkKeyScan(Convert.ToChar(this._12.SelectedValue.ToString())) & 255;
-				this._12ya = string.Format("0x{0:X}", num);
+				int retval = VkKeyScan(Convert.ToChar(this._12.SelectedValue.ToString())) & 255;
+				this._12ya = string.Format("0x{0:X}", retval);
 			}
 			else
 			{
-				bool flag2 = this._12.SelectedValue.ToString() == "F1";
-				if (flag2)
+				if (this._12.SelectedValue.ToString() == "F1")
 				{
 					this._12ya = "0x70";
 				}
-				bool flag3 = this._12.SelectedValue.ToString() == "F2";
-				if (flag3)
+				if (this._12.SelectedValue.ToString() == "F2")
 				{
 					this._12ya = "0x71";
 				}
-				bool flag4 = this._12.SelectedValue.ToString() == "F3";
-				if (flag4)
+				if (this._12.SelectedValue.ToString() == "F3")
 				{
 					this._12ya = "0x72";
 				}
-				bool flag5 = this._12.SelectedValue.ToString() == "F4";
-				if (flag5)
+				if (this._12.SelectedValue.ToString() == "F4")
 				{
 					this._12ya = "0x73";
 				}
-				bool flag6 = this._12.SelectedValue.ToString() == "F5";
-				if (flag6)
+				if (this._12.SelectedValue.ToString() == "F5")
 				{
 					this._12ya = "0x74";
 				}
-				bool flag7 = this._12.SelectedValue.ToString() == "F6";
-				if (flag7)
+				if (this._12.SelectedValue.ToString() == "F6")
 				{
 					this._12ya = "0x75";
 				}
-				bool flag8 = this._12.SelectedValue.ToString() == "F7";
-				if (flag8)
+				if (this._12.SelectedValue.ToString() == "F7")
 				{
 					this._12ya = "0x76";
 				}
-				bool flag9 = this._12.SelectedValue.ToString() == "F8";
-				if (flag9)
+				if (this._12.SelectedValue.ToString() == "F8")
 				{
 					this._12ya = "0x77";
 				}
-				bool flag10 = this._12.SelectedValue.ToString() == "F9";
-				if (flag10)
+				if (this._12.SelectedValue.ToString() == "F9")
 				{
 					this._12ya = "0x78";
 				}
-				bool flag11 = this._12.SelectedValue.ToString() == "F10";
-				if (flag11)
+				if (this._12.SelectedValue.ToString() == "F10")
 				{
 					this._12ya = "0x79";
 				}
-				bool flag12 = this._12.SelectedValue.ToString() == "F11";
-				if (flag12)
+				if (this._12.SelectedValue.ToString() == "F11")
 				{
 					this._12ya = "0x7A";
 				}
-				bool flag13 = this._12.SelectedValue.ToString() == "F12";
-				if (flag13)
+				if (this._12.SelectedValue.ToString() == "F12")
 				{
 					this._12ya = "0x7B";
 				}
-				bool flag14 = this._12.SelectedValue.ToString() == "F13";
-				if (flag14)
+				if (this._12.SelectedValue.ToString() == "F13")
 				{
 					this._12ya = "0x7C";
 				}
-				bool flag15 = this._12.SelectedValue.ToString() == "F14";
-				if (flag15)
+				if (this._12.SelectedValue.ToString() == "F14")
 				{
 					this._12ya = "0x7D";
 				}
-				bool flag16 = this._12.SelectedValue.ToString() == "F15";
-				if (flag16)
+				if (this._12.SelectedValue.ToString() == "F15")
 				{
 					this._12ya = "0x7E";
 				}
-				bool flag17 = this._12.SelectedValue.ToString() == "F16";
-				if (flag17)
+				if (this._12.SelectedValue.ToString() == "F16")
 				{
 					this._12ya = "0x7F";
 				}
-				bool flag18 = this._12.SelectedValue.ToString() == "F17";
-				if (flag18)
+				if (this._12.SelectedValue.ToString() == "F17")
 				{
 					this._12ya = "0x80";
 				}
-				bool flag19 = this._12.SelectedValue.ToString() == "F18";
-				if (flag19)
+				if (this._12.SelectedValue.ToString() == "F18")
 				{
 					this._12ya = "0x81";
 				}
-				bool flag20 = this._12.SelectedValue.ToString() == "F19";
-				if (flag20)
+				if (this._12.SelectedValue.ToString() == "F19")
 				{
 					this._12ya = "0x82";
 				}
-				bool flag21 = this._12.SelectedValue.ToString() == "F20";
-				if (flag21)
+				if (this._12.SelectedValue.ToString() == "F20")
 				{
 					this._12ya = "0x83";
 				}
-				bool flag22 = this._12.SelectedValue.ToString() == "F21";
-				if (flag22)
+				if (this._12.SelectedValue.ToString() == "F21")
 				{
 					this._12ya = "0x84";
 				}
-				bool flag23 = this._12.SelectedValue.ToString() == "F22";
-				if (flag23)
+				if (this._12.SelectedValue.ToString() == "F22")
 				{
 					this._12ya = "0x85";
 				}
-				bool flag24 = this._12.SelectedValue.ToString() == "F23";
-				if (flag24)
+				if (this._12.SelectedValue.ToString() == "F23")
 				{
 					this._12ya = "0x86";
 				}
-				bool flag25 = this._12.SelectedValue.ToString() == "F24";
-				if (flag25)
+				if (this._12.SelectedValue.ToString() == "F24")
 				{
 					this._12ya = "0x87";
 				}
-				bool flag26 = this._12.SelectedValue.ToString() == "+  (plus)";
-				if (flag26)
+				if (this._12.SelectedValue.ToString() == "+  (plus)")
 				{
 					this._12ya = "0xBB";
 				}
-				bool flag27 = this._12.SelectedValue.ToString() == "-  (minus)";
-				if (flag27)
+				if (this._12.SelectedValue.ToString() == "-  (minus)")
 				{
 					this._12ya = "0xBD";
 				}
-				bool flag28 = this._12.SelectedValue.ToString() == ",  (comma)";
-				if (flag28)
+				if (this._12.SelectedValue.ToString() == ",  (comma)")
 				{
 					this._12ya = "0xBC";
 				}
-				bool flag29 = this._12.SelectedValue.ToString() == ".  (period)";
-				if (flag29)
+				if (this._12.SelectedValue.ToString() == ".  (period)")
 				{
 					this._12ya = "0xBE";
 				}
-				bool flag30 = this._12.SelectedValue.ToString() == "Num Pad 0";
-				if (flag30)
+				if (this._12.SelectedValue.ToString() == "Num Pad 0")
 				{
 					this._12ya = "0x60";
 				}
-				bool flag31 = this._12.SelectedValue.ToString() == "Num Pad 1";
-				if (flag31)
+				if (this._12.SelectedValue.ToString() == "Num Pad 1")
 				{
 					this._12ya = "0x61";
 				}
-				bool flag32 = this._12.SelectedValue.ToString() == "Num Pad 2";
-				if (flag32)
+				if (this._12.SelectedValue.ToString() == "Num Pad 2")
 				{
 					this._12ya = "0x62";
 				}
-				bool flag33 = this._12.SelectedValue.ToString() == "Num Pad 3";
-				if (flag33)
+				if (this._12.SelectedValue.ToString() == "Num Pad 3")
 				{
 					this._12ya = "0x63";
 				}
-				bool flag34 = this._12.SelectedValue.ToString() == "Num Pad 4";
-				if (flag34)
+				if (this._12.SelectedValue.ToString() == "Num Pad 4")
 				{
 					this._12ya = "0x64";
 				}
-				bool flag35 = this._12.SelectedValue.ToString() == "Num Pad 5";
-				if (flag35)
+				if (this._12.SelectedValue.ToString() == "Num Pad 5")
 				{
 					this._12ya = "0x65";
 				}
-				bool flag36 = this._12.SelectedValue.ToString() == "Num Pad 6";
-				if (flag36)
+				if (this._12.SelectedValue.ToString() == "Num Pad 6")
 				{
 					this._12ya = "0x66";
 				}
-				bool flag37 = this._12.SelectedValue.ToString() == "Num Pad 7";
-				if (flag37)
+				if (this._12.SelectedValue.ToString() == "Num Pad 7")
 				{
 					this._12ya = "0x67";
 				}
-				bool flag38 = this._12.SelectedValue.ToString() == "Num Pad 8";
-				if (flag38)
+				if (this._12.SelectedValue.ToString() == "Num Pad 8")
 				{
 					this._12ya = "0x68";
 				}
-				bool flag39 = this._12.SelectedValue.ToString() == "Num Pad 9";
-				if (flag39)
+				if (this._12.SelectedValue.ToString() == "Num Pad 9")
 				{
 					this._12ya = "0x69";
 				}
-				bool flag40 = this._12.SelectedValue.ToString() == "Num Pad *";
-				if (flag40)
+				if (this._12.SelectedValue.ToString() == "Num Pad *")
 				{
 					this._12ya = "0x6A";
 				}
-				bool flag41 = this._12.SelectedValue.ToString() == "Num Pad /";
-				if (flag41)
+				if (this._12.SelectedValue.ToString() == "Num Pad /")
 				{
 					this._12ya = "0x6F";
 				}
-				bool flag42 = this._12.SelectedValue.ToString() == "Num Pad +";
-				if (flag42)
+				if (this._12.SelectedValue.ToString() == "Num Pad +")
 				{
 					this._12ya = "0x6B";
 				}
-				bool flag43 = this._12.SelectedValue.ToString() == "Num Pad -";
-				if (flag43)
+				if (this._12.SelectedValue.ToString() == "Num Pad -")
 				{
 					this._12ya = "0x6D";
 				}
-				bool flag44 = this._12.SelectedValue.ToString() == "Num Pad .";
-				if (flag44)
+				if (this._12.SelectedValue.ToString() == "Num Pad .")
 				{
 					this._12ya = "0x6E";
 				}
-				bool flag45 = this._12.SelectedValue.ToString() == "Arrow Down";
-				if (flag45)
+				if (this._12.SelectedValue.ToString() == "Arrow Down")
 				{
 					this._12ya = "0x28";
 				}
-				bool flag46 = this._12.SelectedValue.ToString() == "Arrow Left";
-				if (flag46)
+				if (this._12.SelectedValue.ToString() == "Arrow Left")
 				{
 					this._12ya = "0x25";
 				}
-				bool flag47 = this._12.SelectedValue.ToString() == "Arrow Right";
-				if (flag47)
+				if (this._12.SelectedValue.ToString() == "Arrow Right")
 				{
 					this._12ya = "0x27";
 				}
-				bool flag48 = this._12.SelectedValue.ToString() == "Arrow Up";
-				if (flag48)
+				if (this._12.SelectedValue.ToString() == "Arrow Up")
 				{
 					this._12ya = "0x26";
 				}
-				bool flag49 = this._12.SelectedValue.ToString() == "Backspace";
-				if (flag49)
+				if (this._12.SelectedValue.ToString() == "Backspace")
 				{
 					this._12ya = "0x08";
 				}
-				bool flag50 = this._12.SelectedValue.ToString() == "Delete";
-				if (flag50)
+				if (this._12.SelectedValue.ToString() == "Delete")
 				{
 					this._12ya = "0x2E";
 				}
-				bool flag51 = this._12.SelectedValue.ToString() == "End";
-				if (flag51)
+				if (this._12.SelectedValue.ToString() == "End")
 				{
 					this._12ya = "0x23";
 				}
-				bool flag52 = this._12.SelectedValue.ToString() == "Enter";
-				if (flag52)
+				if (this._12.SelectedValue.ToString() == "Enter")
 				{
 					this._12ya = "0x0D";
 				}
-				bool flag53 = this._12.SelectedValue.ToString() == "Home";
-				if (flag53)
+				if (this._12.SelectedValue.ToString() == "Home")
 				{
 					this._12ya = "0x24";
 				}
-				bool flag54 = this._12.SelectedValue.ToString() == "Insert";
-				if (flag54)
+				if (this._12.SelectedValue.ToString() == "Insert")
 				{
 					this._12ya = "0x2D";
 				}
-				bool flag55 = this._12.SelectedValue.ToString() == "Media Vol Down";
-				if (flag55)
+				if (this._12.SelectedValue.ToString() == "Media Vol Down")
 				{
 					this._12ya = "0xAE";
 				}
-				bool flag56 = this._12.SelectedValue.ToString() == "Media Vol Up";
-				if (flag56)
+				if (this._12.SelectedValue.ToString() == "Media Vol Up")
 				{
 					this._12ya = "0xAF";
 				}
-				bool flag57 = this._12.SelectedValue.ToString() == "Media Next Track";
-				if (flag57)
+				if (this._12.SelectedValue.ToString() == "Media Next Track")
 				{
 					this._12ya = "0xB0";
 				}
-				bool flag58 = this._12.SelectedValue.ToString() == "Media Prev Track";
-				if (flag58)
+				if (this._12.SelectedValue.ToString() == "Media Prev Track")
 				{
 					this._12ya = "0xB1";
 				}
-				bool flag59 = this._12.SelectedValue.ToString() == "Page Down";
-				if (flag59)
+				if (this._12.SelectedValue.ToString() == "Page Down")
 				{
 					this._12ya = "0x22";
 				}
-				bool flag60 = this._12.SelectedValue.ToString() == "Page Up";
-				if (flag60)
+				if (this._12.SelectedValue.ToString() == "Page Up")
 				{
 					this._12ya = "0x21";
 				}
-				bool flag61 = this._12.SelectedValue.ToString() == "Space";
-				if (flag61)
+				if (this._12.SelectedValue.ToString() == "Space")
 				{
 					this._12ya = "0x20";
 				}
-				bool flag62 = this._12.SelectedValue.ToString() == "Tab";
-				if (flag62)
+				if (this._12.SelectedValue.ToString() == "Tab")
 				{
 					this._12ya = "0x09";
 				}

@@ -571,11 +571,9 @@ public partial class MainWindow : System.Windows.Window, System.Windows.Markup.I
         // Direct mode is derived from startinmidi rather than taken from DirectModex, so the two
         // boxes always end up opposite. startinmidi was set above from MIDIModeDefaultx, and its
         // Checked handler may already have cleared directmode.
-        bool? isChecked = startinmidi.IsChecked;
-        bool flag3 = false;
         // True only when IsChecked is exactly false. A null, indeterminate state falls through to
         // the else branch and leaves direct mode off.
-        if (isChecked.GetValueOrDefault() == flag3 & isChecked.HasValue)
+        if (startinmidi.IsChecked == false)
         {
             directmode.IsChecked = true;
         }
@@ -585,8 +583,7 @@ public partial class MainWindow : System.Windows.Window, System.Windows.Markup.I
         }
         // IsChecked is read again because the assignments to directmode above can fire handlers
         // that change startinmidi.
-        isChecked = startinmidi.IsChecked;
-        if (isChecked.GetValueOrDefault())
+        if (startinmidi.IsChecked == true)
         {
             Lista.Opacity = 0.2;
             Lista.IsEnabled = false;
@@ -595,9 +592,7 @@ public partial class MainWindow : System.Windows.Window, System.Windows.Markup.I
         }
         // In the non-MIDI case the list and locked mode are re-enabled and OnButtonClicked is run
         // once with null arguments, so that handler must not touch sender or e.
-        isChecked = startinmidi.IsChecked;
-        flag3 = false;
-        if (isChecked.GetValueOrDefault() == flag3 & isChecked.HasValue)
+        if (startinmidi.IsChecked == false)
         {
             Lista.IsEnabled = true;
             LockedMode.IsEnabled = true;
