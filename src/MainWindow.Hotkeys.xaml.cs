@@ -104,7 +104,7 @@ namespace Elephant
                             blockswicthes=0;
                             // Shuttle mode first applies a fixed resolution of 40 degrees per
                             // step. The user value below may then replace it.
-                            _radialController.RotationResolutionInDegrees = Convert.ToDouble(40);
+                            _radialController.RotationResolutionInDegrees = 40;
                                 funcion="shutlea";
                         // The comparison is against the exact label text "MIDI ON". If that
                         // label's wording changes, this check silently stops toggling MIDI off
@@ -846,12 +846,12 @@ namespace Elephant
                                             // velocity is read under the MIDI standard. Both
                                             // messages go out together, so the receiver sees one
                                             // momentary button tap rather than a held key.
-                                            byte[] m0 = { 0x90, Convert.ToByte(0x5e), Convert.ToByte(0x7f) };
+                                            byte[] m0 = { 0x90, 0x5e, 0x7f };
                                             // Each result overwrites `res`, so only the outcome of
                                             // the last send in this handler is kept. The length
                                             // argument 3 must match the three bytes in the array.
                                             res = BMIDI.Send(handlemidi, m0, 3);
-                                            byte[] m0off = { 0x90, Convert.ToByte(0x5e), Convert.ToByte(0x0) };
+                                            byte[] m0off = { 0x90, 0x5e, 0x0 };
                                             res = BMIDI.Send(handlemidi, m0off, 3);
                                         } }}
                     },
@@ -871,9 +871,9 @@ namespace Elephant
                                             // This repeats the same press-and-release pair as the
                                             // play/stop handler, using note 0x5f instead of 0x5e,
                                             // so the two hotkeys send different buttons.
-                                            byte[] m0 = { 0x90, Convert.ToByte(0x5f), Convert.ToByte(0x7f) };
+                                            byte[] m0 = { 0x90, 0x5f, 0x7f };
                                             res = BMIDI.Send(handlemidi, m0, 3);
-                                            byte[] m0off = { 0x90, Convert.ToByte(0x5f), Convert.ToByte(0x0) };
+                                            byte[] m0off = { 0x90, 0x5f, 0x0 };
                                             res = BMIDI.Send(handlemidi, m0off, 3);
                         }
                         } }

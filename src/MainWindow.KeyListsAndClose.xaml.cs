@@ -669,10 +669,9 @@ namespace Elephant
 		// Обработчик нажатия на кнопку закрытия "Уничтожитель" (квадратик с физиономией слона)
 		private void close_all_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
 		{
-			// Flags 0x0003 are KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, so this sends a Shift
-			// key-up before exiting. A Shift that was held down synthetically is not left pressed
-			// after the process ends.
-			keybd_event(VK_SHIFT, 0, 0x0003, 0);
+			// This sends a Shift key-up before exiting. A Shift that was held down synthetically is
+			// not left pressed after the process ends.
+			keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
 
 			//Если нет виртуального midi порта, то при выходе ничего не делать.
 			if (destroyMy == "1")

@@ -622,9 +622,8 @@ namespace Elephant
                 if (enviashift == 1)
                 {
                     enviashift = 0;
-                    // With flags 3 (extended key plus key-up), keybd_event releases Shift and
-                    // sends no press.
-                    keybd_event(VK_SHIFT, 0, 3, 0);
+                    // With the key-up flag, keybd_event releases Shift and sends no press.
+                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                 }
 
                 estator = 0;

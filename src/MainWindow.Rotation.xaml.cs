@@ -85,70 +85,69 @@ namespace Elephant
                                 // so the key is pressed while all of them are held.
                                 if (globalkeycombi1 == "0")
                                 {
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                 }
                                 if (globalkeycombi1 == "1")
                                 {
-                                    // Alt is pressed with flags 0 and released at 74 with 2, which
-                                    // is the Win32 KEYEVENTF_KEYUP value. The other combinations
-                                    // use the named constants instead.
-                                    keybd_event((byte)VK_ALT, 0, 0, 0);
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_ALT, 0, 2, 0);
+                                    // Alt is pressed with flags 0 and released with KEYEVENTF_KEYUP
+                                    // alone.
+                                    keybd_event(VK_ALT, 0, 0, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_ALT, 0, KEYEVENTF_KEYUP, 0);
                                 }
                                 if (globalkeycombi1 == "2")
                                 {
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                 }
                                 if (globalkeycombi1 == "3")
                                 {
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                 }
                                 if (globalkeycombi1 == "4")
                                 {
-                                    keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                 }
                                 if (globalkeycombi1 == "5")
                                 {
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                 }
                                 if (globalkeycombi1 == "6")
                                 {
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                 }
                                 if (globalkeycombi1 == "7")
                                 {
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                 }
                             }
                             else
@@ -164,67 +163,67 @@ namespace Elephant
                                 {
                                     if (globalkeycombi2 == "0")
                                     {
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi2 == "1")
                                     {
-                                        keybd_event((byte)VK_ALT, 0, 0, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, 2, 0);
+                                        keybd_event(VK_ALT, 0, 0, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi2 == "2")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi2 == "3")
                                     {
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi2 == "4")
                                     {
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi2 == "5")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi2 == "6")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi2 == "7")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                 }
                                 // At the counterclockwise end of the stepper, combination 1 on
@@ -233,67 +232,67 @@ namespace Elephant
                                 {
                                     if (globalkeycombi1 == "0")
                                     {
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi1 == "1")
                                     {
-                                        keybd_event((byte)VK_ALT, 0, 0, 0);
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, 2, 0);
+                                        keybd_event(VK_ALT, 0, 0, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi1 == "2")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi1 == "3")
                                     {
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi1 == "4")
                                     {
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi1 == "5")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi1 == "6")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi1 == "7")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                 }
                             }
@@ -304,67 +303,67 @@ namespace Elephant
                             {
                                 if (globalkeycombi3 == "0")
                                 {
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                 }
                                 if (globalkeycombi3 == "1")
                                 {
-                                    keybd_event((byte)VK_ALT, 0, 0, 0);
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_ALT, 0, 2, 0);
+                                    keybd_event(VK_ALT, 0, 0, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_ALT, 0, KEYEVENTF_KEYUP, 0);
                                 }
                                 if (globalkeycombi3 == "2")
                                 {
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                 }
                                 if (globalkeycombi3 == "3")
                                 {
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                 }
                                 if (globalkeycombi3 == "4")
                                 {
-                                    keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                 }
                                 if (globalkeycombi3 == "5")
                                 {
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                 }
                                 if (globalkeycombi3 == "6")
                                 {
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                 }
                                 if (globalkeycombi3 == "7")
                                 {
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                 }
 
                             }
@@ -380,67 +379,67 @@ namespace Elephant
                                 {
                                     if (globalkeycombi2 == "0")
                                     {
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi2 == "1")
                                     {
-                                        keybd_event((byte)VK_ALT, 0, 0, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, 2, 0);
+                                        keybd_event(VK_ALT, 0, 0, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi2 == "2")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi2 == "3")
                                     {
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi2 == "4")
                                     {
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi2 == "5")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi2 == "6")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi2 == "7")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                 }
                                 // At the clockwise end of the stepper, combination 3 on VK_KC is
@@ -449,67 +448,67 @@ namespace Elephant
                                 {
                                     if (globalkeycombi3 == "0")
                                     {
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi3 == "1")
                                     {
-                                        keybd_event((byte)VK_ALT, 0, 0, 0);
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, 2, 0);
+                                        keybd_event(VK_ALT, 0, 0, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi3 == "2")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi3 == "3")
                                     {
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi3 == "4")
                                     {
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi3 == "5")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi3 == "6")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi3 == "7")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                 }
                             }
@@ -526,67 +525,67 @@ namespace Elephant
                             {
                                 if (globalkeycombi1 == "0")
                                 {
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                 }
                                 if (globalkeycombi1 == "1")
                                 {
-                                    keybd_event((byte)VK_ALT, 0, 0, 0);
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_ALT, 0, 2, 0);
+                                    keybd_event(VK_ALT, 0, 0, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_ALT, 0, KEYEVENTF_KEYUP, 0);
                                 }
                                 if (globalkeycombi1 == "2")
                                 {
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                 }
                                 if (globalkeycombi1 == "3")
                                 {
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                 }
                                 if (globalkeycombi1 == "4")
                                 {
-                                    keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                 }
                                 if (globalkeycombi1 == "5")
                                 {
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                 }
                                 if (globalkeycombi1 == "6")
                                 {
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                 }
                                 if (globalkeycombi1 == "7")
                                 {
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                 }
                             }
                             else
@@ -601,134 +600,134 @@ namespace Elephant
                                 {
                                     if (globalkeycombi2 == "0")
                                     {
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi2 == "1")
                                     {
-                                        keybd_event((byte)VK_ALT, 0, 0, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, 2, 0);
+                                        keybd_event(VK_ALT, 0, 0, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi2 == "2")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi2 == "3")
                                     {
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi2 == "4")
                                     {
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi2 == "5")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi2 == "6")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi2 == "7")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                 }
                                 if (state33 == 3)
                                 {
                                     if (globalkeycombi1 == "0")
                                     {
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi1 == "1")
                                     {
-                                        keybd_event((byte)VK_ALT, 0, 0, 0);
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, 2, 0);
+                                        keybd_event(VK_ALT, 0, 0, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi1 == "2")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi1 == "3")
                                     {
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi1 == "4")
                                     {
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi1 == "5")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi1 == "6")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi1 == "7")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KA, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KA, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                 }
                             }
@@ -739,67 +738,67 @@ namespace Elephant
                             {
                                 if (globalkeycombi3 == "0")
                                 {
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                 }
                                 if (globalkeycombi3 == "1")
                                 {
-                                    keybd_event((byte)VK_ALT, 0, 0, 0);
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_ALT, 0, 2, 0);
+                                    keybd_event(VK_ALT, 0, 0, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_ALT, 0, KEYEVENTF_KEYUP, 0);
                                 }
                                 if (globalkeycombi3 == "2")
                                 {
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                 }
                                 if (globalkeycombi3 == "3")
                                 {
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                 }
                                 if (globalkeycombi3 == "4")
                                 {
-                                    keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                 }
                                 if (globalkeycombi3 == "5")
                                 {
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                 }
                                 if (globalkeycombi3 == "6")
                                 {
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                 }
                                 if (globalkeycombi3 == "7")
                                 {
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                    keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                    keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                    keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                    keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                 }
                             }
                             else
@@ -813,134 +812,134 @@ namespace Elephant
                                 {
                                     if (globalkeycombi2 == "0")
                                     {
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi2 == "1")
                                     {
-                                        keybd_event((byte)VK_ALT, 0, 0, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, 2, 0);
+                                        keybd_event(VK_ALT, 0, 0, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi2 == "2")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi2 == "3")
                                     {
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi2 == "4")
                                     {
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi2 == "5")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi2 == "6")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi2 == "7")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KB, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                 }
                                 if (state33 == 1)
                                 {
                                     if (globalkeycombi3 == "0")
                                     {
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi3 == "1")
                                     {
-                                        keybd_event((byte)VK_ALT, 0, 0, 0);
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, 2, 0);
+                                        keybd_event(VK_ALT, 0, 0, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi3 == "2")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi3 == "3")
                                     {
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi3 == "4")
                                     {
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi3 == "5")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi3 == "6")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                     if (globalkeycombi3 == "7")
                                     {
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN, 0);
-                                        keybd_event(VK_KC, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_ALT, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
-                                        keybd_event((byte)VK_CTRL, 0, KEYEVENTF_KEYDOWN | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                                        keybd_event(VK_KC, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_ALT, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
+                                        keybd_event(VK_CTRL, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                                     }
                                 }
                             }
@@ -962,9 +961,9 @@ namespace Elephant
                         if (estadodelscrub == 0)
                         {
 
-                            byte[] MIDIdata = { 144, System.Convert.ToByte(101), System.Convert.ToByte(127) };
+                            byte[] MIDIdata = { 144, 101, 127 };
                             res = BMIDI.Send(handlemidi, MIDIdata, 3);
-                            byte[] MIDIdataoff = { 144, System.Convert.ToByte(101), System.Convert.ToByte(0) };
+                            byte[] MIDIdataoff = { 144, 101, 0 };
                             res = BMIDI.Send(handlemidi, MIDIdataoff, 3);
                         }
                     }
@@ -1012,7 +1011,7 @@ namespace Elephant
                                     // drag.
                                     if (enviashift == 1)
                                     {
-                                        keybd_event((byte)VK_SHIFT, 0, KEYEVENTF_KEYDOWN, 0);
+                                        keybd_event(VK_SHIFT, 0, KEYEVENTF_EXTENDEDKEY, 0);
                                     }
                                     // The process name of the window under the pointer is captured
                                     // once per drag start. Every later move step uses it to choose
@@ -1119,7 +1118,7 @@ namespace Elephant
                                         // status byte on the first channel.
                                         if ((Scrubbt1y == "1") && (botonapretado == 1))
                                         {
-                                            byte[] MIDIdata11 = { 176, System.Convert.ToByte(60), System.Convert.ToByte(1) };
+                                            byte[] MIDIdata11 = { 176, 60, 1 };
                                             res = BMIDI.Send(handlemidi, MIDIdata11, 3);
                                         }
                                         else
@@ -1134,7 +1133,7 @@ namespace Elephant
                                     {
                                         if ((Scrubbt1y == "1") && (botonapretado == 1))
                                         {
-                                            byte[] MIDIdata11 = { 176, System.Convert.ToByte(60), System.Convert.ToByte(65) };
+                                            byte[] MIDIdata11 = { 176, 60, 65 };
                                             res = BMIDI.Send(handlemidi, MIDIdata11, 3);
                                         }
                                         else
@@ -1159,7 +1158,7 @@ namespace Elephant
                                     {
                                         if ((Scrubbt1y == "1") && (botonapretado == 1))
                                         {
-                                            byte[] MIDIdata11 = { 176, System.Convert.ToByte(60), System.Convert.ToByte(1) };
+                                            byte[] MIDIdata11 = { 176, 60, 1 };
                                             res = BMIDI.Send(handlemidi, MIDIdata11, 3);
                                         }
                                         else
@@ -1172,7 +1171,7 @@ namespace Elephant
                                     {
                                         if ((Scrubbt1y == "1") && (botonapretado == 1))
                                         {
-                                            byte[] MIDIdata11 = { 176, System.Convert.ToByte(60), System.Convert.ToByte(65) };
+                                            byte[] MIDIdata11 = { 176, 60, 65 };
                                             res = BMIDI.Send(handlemidi, MIDIdata11, 3);
                                         }
                                         else

@@ -449,7 +449,7 @@ namespace Elephant
         const int VK_SHIFT = 0x10;
         const int VK_CTRL = 0x11;
         const int VK_ALT = 0x12;
-        const uint KEYEVENTF_KEYDOWN = 0x0001;
+        const uint KEYEVENTF_EXTENDEDKEY = 0x0001;
         const uint KEYEVENTF_KEYUP = 0x0002;
 
         static bool IsAlphaNumeric(string texto)
