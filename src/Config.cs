@@ -307,40 +307,36 @@ namespace Elephant
         private string inpla;
         public string MouseInPlace { get { return inpla; } set { inpla = value; } }
 
-        /// <summary>
-        /// The backing field names here differ from the property names. Only TrackBall, HotKey1 to
-        /// HotKey12, On1 and On2 appear in the file.
-        /// </summary>
-        private string exonome;
-        public string TrackBall { get { return exonome; } set { exonome = value; } }
-        private string exonomea;
-        public string HotKey1 { get { return exonomea; } set { exonomea = value; } }
-        private string exonomeb;
-        public string HotKey2 { get { return exonomeb; } set { exonomeb = value; } }
-        private string exonomec;
-        public string HotKey3 { get { return exonomec; } set { exonomec = value; } }
-        private string exonomed;
-        public string HotKey4 { get { return exonomed; } set { exonomed = value; } }
-        private string exonomee;
-        public string HotKey5 { get { return exonomee; } set { exonomee = value; } }
-        private string exonomef;
-        public string HotKey6 { get { return exonomef; } set { exonomef = value; } }
-        private string exonomeg;
-        public string HotKey7 { get { return exonomeg; } set { exonomeg = value; } }
-        private string exonomeh;
-        public string HotKey8 { get { return exonomeh; } set { exonomeh = value; } }
-        private string exonomei;
-        public string HotKey9 { get { return exonomei; } set { exonomei = value; } }
-        private string exonomej;
-        public string HotKey10 { get { return exonomej; } set { exonomej = value; } }
-        private string exonomek;
-        public string HotKey11 { get { return exonomek; } set { exonomek = value; } }
-        private string exonomel;
-        public string HotKey12 { get { return exonomel; } set { exonomel = value; } }
-        private string exonomem;
-        public string On1 { get { return exonomem; } set { exonomem = value; } }
-        private string exonomen;
-        public string On2 { get { return exonomen; } set { exonomen = value; } }
+        private string trackballa;
+        public string TrackBall { get { return trackballa; } set { trackballa = value; } }
+        private string hotKey1a;
+        public string HotKey1 { get { return hotKey1a; } set { hotKey1a = value; } }
+        private string hotKey2a;
+        public string HotKey2 { get { return hotKey2a; } set { hotKey2a = value; } }
+        private string hotKey3a;
+        public string HotKey3 { get { return hotKey3a; } set { hotKey3a = value; } }
+        private string hotKey4a;
+        public string HotKey4 { get { return hotKey4a; } set { hotKey4a = value; } }
+        private string hotKey5a;
+        public string HotKey5 { get { return hotKey5a; } set { hotKey5a = value; } }
+        private string hotKey6a;
+        public string HotKey6 { get { return hotKey6a; } set { hotKey6a = value; } }
+        private string hotKey7a;
+        public string HotKey7 { get { return hotKey7a; } set { hotKey7a = value; } }
+        private string hotKey8a;
+        public string HotKey8 { get { return hotKey8a; } set { hotKey8a = value; } }
+        private string hotKey9a;
+        public string HotKey9 { get { return hotKey9a; } set { hotKey9a = value; } }
+        private string hotKey10a;
+        public string HotKey10 { get { return hotKey10a; } set { hotKey10a = value; } }
+        private string hotKey11a;
+        public string HotKey11 { get { return hotKey11a; } set { hotKey11a = value; } }
+        private string hotKey12a;
+        public string HotKey12 { get { return hotKey12a; } set { hotKey12a = value; } }
+        private string on1a;
+        public string On1 { get { return on1a; } set { on1a = value; } }
+        private string on2a;
+        public string On2 { get { return on2a; } set { on2a = value; } }
         /// <summary>
         /// XmlIgnore keeps this public field out of saved files, and loading never fills it. It is
         /// null right after deserialization, and anything put in it lasts only while the object is

@@ -169,17 +169,13 @@ namespace Elephant
         /// </summary>
         private void hidemidinumbers_Unchecked(object sender, RoutedEventArgs e)
         {
-            {
-               
-                HideButtonsNumbersx = "0";
-                uno.Visibility = Visibility.Visible;
-                dos.Visibility = Visibility.Visible;
-                tres.Visibility = Visibility.Visible;
-                cuatro.Visibility = Visibility.Visible;
-                cinco.Visibility = Visibility.Visible;
-                seis.Visibility = Visibility.Visible;
-
-            }
+            HideButtonsNumbersx = "0";
+            uno.Visibility = Visibility.Visible;
+            dos.Visibility = Visibility.Visible;
+            tres.Visibility = Visibility.Visible;
+            cuatro.Visibility = Visibility.Visible;
+            cinco.Visibility = Visibility.Visible;
+            seis.Visibility = Visibility.Visible;
         }
 
         /// <summary>

@@ -465,8 +465,8 @@ namespace Elephant
             if (this.ButtonMIDI6Channelx == "15") { this.boton6canal = 190; }
             if (this.ButtonMIDI6Channelx == "16") { this.boton6canal = 191; }
 
-            // Buttons 7 and 8 are converted here too, although none of the shown handlers read
-            // them.
+            // Buttons 7 and 8 are the second bank of buttons 1 and 2, used when x2activado is
+            // false.
             if (this.ButtonMIDI7Channelx == "1") { this.boton7canal = 176; }
             if (this.ButtonMIDI7Channelx == "2") { this.boton7canal = 177; }
             if (this.ButtonMIDI7Channelx == "3") { this.boton7canal = 178; }

@@ -62,7 +62,7 @@ namespace Elephant
                 {
                     hotkeySCR.IsEnabled = true;
                     hotSCRy = hotkeySCR.Text;
-                    src1 = hotkeySCR.Text;
+                    scr1 = hotkeySCR.Text;
                 }
 
                 if (aprendehotkey == 6)
@@ -125,9 +125,7 @@ namespace Elephant
                     hotkeyMBT9y = hotkeyMBT9.Text;
                     mbt9 = hotkeyMBT9.Text;
                 }
-                // This block matches when aprendehotkey equals VK_SHIFT. To keep the slot order,
-                // that constant must sit between 15 and 17.
-                if (aprendehotkey == VK_SHIFT)
+                if (aprendehotkey == 16)
                 {
                     hotkeyMBT10.IsEnabled = true;
                     hotkeyMBT10y = hotkeyMBT10.Text;

@@ -29,7 +29,7 @@ namespace Elephant
             hrz1 = hotHRZy.Replace("Click Here & Press Your Keys", "Shift+Alt+Control+D1+D2+D3+W");
             knb1 = hotKNBy.Replace("Click Here & Press Your Keys", "Shift+Alt+Control+D1+D2+D3+E");
             com1 = hotCOMy.Replace("Click Here & Press Your Keys", "Shift+Alt+Control+D1+D2+D3+R");
-            src1 = hotSCRy.Replace("Click Here & Press Your Keys", "Shift+Alt+Control+D1+D2+D3+T");
+            scr1 = hotSCRy.Replace("Click Here & Press Your Keys", "Shift+Alt+Control+D1+D2+D3+T");
             midi1 = hotMIDIy.Replace("Click Here & Press Your Keys", "Shift+Alt+Control+D1+D2+D3+Y");
 
             // The escape, MIDI-button, play/stop, shuttle, scrub and record bindings follow the
@@ -317,7 +317,7 @@ namespace Elephant
                         }
                     } }}
                     },
-                    { Combination.FromString(src1), () =>
+                    { Combination.FromString(scr1), () =>
                     {
                         if(grilla.Visibility==Visibility.Hidden)
                         {
@@ -898,7 +898,7 @@ namespace Elephant
                 hrz1 = hotHRZy.Replace("Click Here & Press Your Keys", "Shift+Alt+Control+D1+D2+D3+W");
                 knb1 = hotKNBy.Replace("Click Here & Press Your Keys", "Shift+Alt+Control+D1+D2+D3+E");
                 com1 = hotCOMy.Replace("Click Here & Press Your Keys", "Shift+Alt+Control+D1+D2+D3+R");
-                src1 = hotSCRy.Replace("Click Here & Press Your Keys", "Shift+Alt+Control+D1+D2+D3+T");
+                scr1 = hotSCRy.Replace("Click Here & Press Your Keys", "Shift+Alt+Control+D1+D2+D3+T");
                 midi1 = hotMIDIy.Replace("Click Here & Press Your Keys", "Shift+Alt+Control+D1+D2+D3+Y");
 
                 escape = hotESCAPEy.Replace("Click Here & Press Your Keys", "Shift+Alt+Control+D1+D2+D3+U");

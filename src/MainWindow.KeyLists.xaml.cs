@@ -56,7 +56,7 @@ namespace Elephant
                 // 0xFF, and that value is stored as the key.
                 int retval = VkKeyScan(Convert.ToChar(_2.SelectedValue.ToString())) & 0xff;
                 // The code is formatted as a "0x" hex string so both branches hand the same string
-                // shape to the parse on line 110. For example, 0x41 becomes "0x41".
+                // shape to the parse at the end of this handler. For example, 0x41 becomes "0x41".
                 _2ya = $"0x{retval:X}";
             }
 

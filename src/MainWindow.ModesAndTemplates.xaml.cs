@@ -348,7 +348,7 @@ namespace Elephant
                 ShuttleSLevel = shuttletext.Text,
                 ScrubSensOn = scrubsensy,
                 ScrubSlevel = scrubtext.Text,
-                MouseInPlace = InvertPlacey,
+                MouseInPlace = MouseInPlacey,
                 TrackBall = trackbally,
                 HotKey1 = _1y,
                 HotKey2 = _2y,
@@ -422,7 +422,7 @@ namespace Elephant
                     formatter.Serialize(saving, element);
                     saving.Close();
 
-                    safe = System.IO.Path.GetFileNameWithoutExtension(saveFileDialog.FileName.ToString());
+                    safe = System.IO.Path.GetFileNameWithoutExtension(saveFileDialog.FileName);
 
 
                     // The whole Templates tree is listed, subfolders included, and extensions are

@@ -35,8 +35,8 @@ namespace Elephant
 
             // Records the process name of the top-level window under the pointer, before any
             // button-specific work.
-            int posicion = (int)GetHandleOfWindowMouseIsOver().ToInt64();
-            aplication = Process.GetProcessById(win32.GetWindowProcessID(posicion)).ProcessName;
+            int hwnd = (int)GetHandleOfWindowMouseIsOver().ToInt64();
+            aplication = Process.GetProcessById(win32.GetWindowProcessID(hwnd)).ProcessName;
 
             
 
@@ -636,7 +636,7 @@ namespace Elephant
 
                 // The first release after elvalorete is cleared locks input and, after a 1 ms
                 // timer, restores the pointer. This happens for knob mode always, and for "com"
-                // mode only when InvertPlacey is "0". elvalorete then turns 1, so this branch runs
+                // mode only when MouseInPlacey is "0". elvalorete then turns 1, so this branch runs
                 // once until something resets it.
                 if (elvalorete == 0)
                 {
@@ -652,7 +652,7 @@ namespace Elephant
 
                     if (funcion == "com")
                     {
-                        if (InvertPlacey == "0")
+                        if (MouseInPlacey == "0")
                         {
                             BlockInput(true);
                             timerEMA.Interval = 1;
@@ -690,7 +690,7 @@ namespace Elephant
 
                     }
 
-                    if (funcion == "com" && InvertPlacey == "0")
+                    if (funcion == "com" && MouseInPlacey == "0")
                     {
                         BlockInput(true);
                         timerEMA.Interval = 1;
@@ -753,15 +753,15 @@ namespace Elephant
         /// </summary>
         public static IntPtr GetHandleOfWindowMouseIsOver()
         {
-            POINT q;
-            GetCursorPos(out q);
-            IntPtr ppp = WindowFromPoint(q);
+            POINT punto;
+            GetCursorPos(out punto);
+            IntPtr ventana = WindowFromPoint(punto);
             IntPtr ret = IntPtr.Zero;
             do
             {
-                ret = ppp;
-                ppp = GetParent(ppp);
-            } while (ppp != IntPtr.Zero);
+                ret = ventana;
+                ventana = GetParent(ventana);
+            } while (ventana != IntPtr.Zero);
             return ret;
         }
 

@@ -31,8 +31,8 @@ namespace Elephant
         {
             if (arranca == 1)
             {
-                // Marks a step in progress. It is cleared at 1604, at the end of the branch that
-                // runs while panelviewbox is hidden, and stays 1 across the await at 1017.
+                // Marks a step in progress. It is cleared at the end of the branch that runs while
+                // panelviewbox is hidden, and stays 1 across the await of Task.Delay below.
                 estarotando = 1;
 
                 #region HAPTICS
@@ -64,8 +64,8 @@ namespace Elephant
 
                     if (funcion == "shutlea" && ajustador.Visibility == Visibility.Hidden)
                     {
-                        // Lifts any input block set by the drag start (1008) before keys are
-                        // injected in this mode.
+                        // Lifts any input block set by the drag start before keys are injected in
+                        // this mode.
                         BlockInput(false);
 
                         // Direction picks the slot: counterclockwise (negative delta) uses
@@ -989,8 +989,8 @@ namespace Elephant
                     // Drag start: with vortex set, the left button is pressed under the pointer
                     // and the start position is recorded. Otherwise the step is handled as MIDI,
                     // speed, slot selection or pointer movement in the else branch. vortex is
-                    // cleared at 940 while ajustador is hidden, so a start runs at most once per
-                    // setting of vortex.
+                    // cleared just below while ajustador is hidden, so a start runs at most once
+                    // per setting of vortex.
                     if (vortex == 1)
                     {
                         if (ajustador.Visibility == Visibility.Hidden)
@@ -1020,10 +1020,9 @@ namespace Elephant
                                     // The handle is converted to an int and passed to
                                     // win32.GetWindowProcessID, and that result is passed to
                                     // GetProcessById.
-                                    IntPtr windowhandle = new IntPtr();
-                                    windowhandle = GetHandleOfWindowMouseIsOver();
-                                    int pcprocessId = (int)windowhandle.ToInt64();
-                                    aplication = System.Diagnostics.Process.GetProcessById(win32.GetWindowProcessID(pcprocessId)).ProcessName;
+                                    IntPtr windowhandle = GetHandleOfWindowMouseIsOver();
+                                    int hwnd = (int)windowhandle.ToInt64();
+                                    aplication = System.Diagnostics.Process.GetProcessById(win32.GetWindowProcessID(hwnd)).ProcessName;
                                     // The four drag modes vrt, hrz, com and knb all press the
                                     // button the same way. lefthand equal to "no" uses
                                     // VirtualMouse, and any other value uses VirtualMouse2.
@@ -1478,8 +1477,8 @@ namespace Elephant
                                     }
                                 }
                                 // Each scroll notch is set to 4 degrees. Because 4 is not above 5,
-                                // the haptics check at 39 turns automatic feedback off from the
-                                // next step on.
+                                // the haptics check at the top of this handler turns automatic
+                                // feedback off from the next step on.
                                 _radialController.RotationResolutionInDegrees = 4;
                                 // InvertDirection swaps which way the wheel turns for each
                                 // direction of the dial.
@@ -1532,8 +1531,8 @@ namespace Elephant
                                         // Outside "Rack" the cursor is placed absolutely from its
                                         // current position. Inside "Rack" a relative move of the
                                         // same size is sent through VirtualMouse.Move. aplication
-                                        // is the value captured at drag start (957), not re-read
-                                        // per step.
+                                        // is the value captured at drag start, not re-read per
+                                        // step.
                                         if (aplication != "Rack")
                                         {
                                             if (InvertVerty == "0")
@@ -1746,7 +1745,7 @@ namespace Elephant
                     }
 
                     // Clears the in-progress flag after the step finishes, including after any
-                    // pause at 1017.
+                    // Task.Delay pause.
                     estarotando = 0;
                 }
                 #endregion

@@ -201,12 +201,12 @@ namespace Elephant
 
         private void mouseinplace_Checked(object sender, RoutedEventArgs e)
         {
-            InvertPlacey = "1";
+            MouseInPlacey = "1";
         }
 
         private void mouseinplace_Unchecked(object sender, RoutedEventArgs e)
         {
-            InvertPlacey = "0";
+            MouseInPlacey = "0";
         }
 
         private void trackball_Checked(object sender, RoutedEventArgs e)
@@ -517,13 +517,13 @@ namespace Elephant
                     additionalInfo = ""
                 };
 
-                XmlSerializer formatter2 = new XmlSerializer(typeof(Start));
+                XmlSerializer formatter = new XmlSerializer(typeof(Start));
 
-                System.IO.FileStream writer2 = new System.IO.FileStream((Environment.Is64BitOperatingSystem ? Environment.GetEnvironmentVariable("ProgramFiles(x86)") : Environment.GetEnvironmentVariable("ProgramFiles")) + @"" + "\\JalvaNia\\Elephant" + @"" + @"\Setup.dll", System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.None);
+                System.IO.FileStream writer = new System.IO.FileStream((Environment.Is64BitOperatingSystem ? Environment.GetEnvironmentVariable("ProgramFiles(x86)") : Environment.GetEnvironmentVariable("ProgramFiles")) + @"" + "\\JalvaNia\\Elephant" + @"" + @"\Setup.dll", System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.None);
                 try
                 {
-                    using (writer2)
-                        formatter2.Serialize(writer2, info);
+                    using (writer)
+                        formatter.Serialize(writer, info);
                 }
                 catch
                 {

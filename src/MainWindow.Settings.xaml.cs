@@ -99,7 +99,7 @@ public partial class MainWindow : System.Windows.Window, System.Windows.Markup.I
             trackball.IsChecked = false;
         }
 
-        if (InvertPlacey == "1")
+        if (MouseInPlacey == "1")
         {
             mouseinplace.IsChecked = true;
         }

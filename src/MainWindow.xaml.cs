@@ -48,7 +48,7 @@ namespace Elephant
         String hrz1 = "Click Here & Press Your Keys";
         String knb1 = "Click Here & Press Your Keys";
         String com1 = "Click Here & Press Your Keys";
-        String src1 = "Click Here & Press Your Keys";
+        String scr1 = "Click Here & Press Your Keys";
         String midi1 = "Click Here & Press Your Keys";
         String escape = "Click Here & Press Your Keys";
         String mbt2 = "Click Here & Press Your Keys";
@@ -267,7 +267,7 @@ namespace Elephant
         string sb12y = "0";
         string shuttlesensy = "0";
         string scrubsensy = "0";
-        string InvertPlacey = "0";
+        string MouseInPlacey = "0";
         string trackbally = "0";
         string on1y = "0";
         string on2y = "0";
@@ -462,9 +462,7 @@ namespace Elephant
         {
             InitializeComponent();
 
-            string value = DateTime.Now.ToString("yyyy");
-
-            this.copycat.Text = "Copyright © Dana Holloway " + value + " - www.danaholloway.example";
+            this.copycat.Text = "Copyright © Dana Holloway " + DateTime.Now.ToString("yyyy") + " - www.danaholloway.example";
 
             try
             {
@@ -500,7 +498,7 @@ namespace Elephant
             var template = Directory.EnumerateFiles((Environment.Is64BitOperatingSystem ? Environment.GetEnvironmentVariable("ProgramFiles(x86)") : Environment.GetEnvironmentVariable("ProgramFiles")) + "\\JalvaNia\\Elephant\\Templates\\", "*", SearchOption.AllDirectories).Select(System.IO.Path.GetFileNameWithoutExtension);
             // The loop body runs once per template file but always assigns the same sequence, so
             // with zero files the combo box gets no ItemsSource at all.
-            foreach (var course in template)
+            foreach (var plantilla in template)
             {
                 this.cargador.ItemsSource = template;
 
@@ -718,7 +716,7 @@ namespace Elephant
 
                     scrubsensy = Config.ScrubSensOn;
                     scrubtexty = Config.ScrubSlevel;
-                    InvertPlacey = Config.MouseInPlace;
+                    MouseInPlacey = Config.MouseInPlace;
                     trackbally = Config.TrackBall;
 
 
@@ -825,7 +823,7 @@ namespace Elephant
             hrz1 = hotHRZy.Replace("Click Here & Press Your Keys", "Shift+Alt+Control+D1+D2+D3+W");
             knb1 = hotKNBy.Replace("Click Here & Press Your Keys", "Shift+Alt+Control+D1+D2+D3+E");
             com1 = hotCOMy.Replace("Click Here & Press Your Keys", "Shift+Alt+Control+D1+D2+D3+R");
-            src1 = hotSCRy.Replace("Click Here & Press Your Keys", "Shift+Alt+Control+D1+D2+D3+T");
+            scr1 = hotSCRy.Replace("Click Here & Press Your Keys", "Shift+Alt+Control+D1+D2+D3+T");
             midi1 = hotMIDIy.Replace("Click Here & Press Your Keys", "Shift+Alt+Control+D1+D2+D3+Y");
             escape = hotESCAPEy.Replace("Click Here & Press Your Keys", "Shift+Alt+Control+D1+D2+D3+U");
             mbt2 = hotkeyMBT2y.Replace("Click Here & Press Your Keys", "Shift+Alt+Control+D1+D2+D3+I");
